@@ -1,0 +1,12 @@
+namespace DrawAStickman.Core
+{
+	/// <summary>
+	/// The different cultures the game supports
+	/// </summary>
+	public enum Culture
+	{
+		English = 0,
+
+		Chinese
+	}
+}

@@ -1,0 +1,14 @@
+namespace DrawAStickman.Core
+{
+	/// <summary>
+	/// Font sizes
+	/// </summary>
+	public enum FontSize : int
+	{
+		Small,
+
+		Medium,
+
+		Large
+	}
+}

@@ -1,0 +1,16 @@
+namespace DrawAStickman.Core
+{
+	/// <summary>
+	/// Share opitions
+	/// </summary>
+	public enum ShareOptions : int
+	{
+		Contest,
+
+		Wechat,
+
+		Weibo,
+
+		Moments
+	}
+}
