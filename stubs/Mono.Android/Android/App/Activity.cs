@@ -1,0 +1,7 @@
+// Stand-in for Android's android.app.Activity.
+namespace Android.App
+{
+    public partial class Activity : Android.Content.ContextWrapper
+    {
+    }
+}

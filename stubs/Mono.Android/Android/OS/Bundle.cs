@@ -1,0 +1,7 @@
+// Stand-in for Android's android.os.Bundle.
+namespace Android.OS
+{
+    public sealed partial class Bundle : Java.Lang.Object
+    {
+    }
+}
