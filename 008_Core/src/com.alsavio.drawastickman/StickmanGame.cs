@@ -6,11 +6,11 @@ using System.Threading.Tasks;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using DrawAStickman.Core.Json;
+using DrawAStickman.Services;
 
 namespace DrawAStickman.Core
 {
@@ -362,7 +362,7 @@ namespace DrawAStickman.Core
 					if (!purchService.ClosePurchaseService ()) {
 						// Create a confirmation window
 						_alertDialogOpen = true;
-						var builder = new Android.App.AlertDialog.Builder (Activity)
+						var builder = new Android.App.AlertDialog.Builder (Game.Activity)
 							.SetTitle (_languageService.GetString ("popup_exit"))
 							.SetMessage (_languageService.GetString ("popup_areyousure"))
 							.SetPositiveButton (Android.Resource.String.Yes, (sender, e) => {
@@ -545,7 +545,7 @@ namespace DrawAStickman.Core
           break;
         case "introlevel":
           _alertDialogOpen = true;
-          var builder = new Android.App.AlertDialog.Builder(Activity)
+          var builder = new Android.App.AlertDialog.Builder(Game.Activity)
             .SetTitle(_languageService.GetString("popup_exit"))
             .SetMessage(_languageService.GetString("popup_areyousure"))
             .SetPositiveButton(Android.Resource.String.Yes, (sender, e) => {
@@ -945,7 +945,7 @@ namespace DrawAStickman.Core
 				System.Threading.Tasks.Task.Factory.StartNew(()=>{
 					System.Threading.Thread.Sleep(1000);
 				}).ContinueWith(t=>{
-					Activity.RunOnUiThread(() => ShareWithChina(bmp, "screenshot", ScreenShotShareOptions));
+					Game.Activity.RunOnUiThread(() => ShareWithChina(bmp, "screenshot", ScreenShotShareOptions));
 				});
 			} catch (Exception) {
 			}

@@ -7,9 +7,7 @@ using Android.Graphics;
 using Android.OS;
 using Android.Views;
 
-using Android.Provider;
 using System.Security.Cryptography;
-using Android.Webkit;
 
 namespace DrawAStickman.Core
 {

@@ -433,7 +433,7 @@ namespace DrawAStickman.Core
                     }
                     if ((uiElement.JSONFile == "levelselect_promosuccesspopup" || 
                         uiElement.JSONFile == "levelselect_promobutton" || 
-                        uiElement.JSONFile == "titlescreen_promobutton") && StickmanGame.CurrentPromo == Promos.None)
+                        uiElement.JSONFile == "titlescreen_promobutton") && StickmanGame.CurrentPromo == Promo.None)
                     {
                         continue;
                     }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using Android.Content;
-using DrawAStickman.Core.Components;
 using DrawAStickman.Core.Json;
 using Microsoft.Xna.Framework;
 using Com.Google.Analytics.Tracking.Android;

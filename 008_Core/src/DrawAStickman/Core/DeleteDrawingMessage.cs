@@ -1,5 +1,4 @@
 using DrawAStickman.Core.Json;
-using DrawAStickman.Components;
 
 namespace DrawAStickman.Core
 {

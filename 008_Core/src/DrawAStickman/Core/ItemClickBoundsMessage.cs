@@ -1,4 +1,3 @@
-using DrawAStickman.Components;
 
 namespace DrawAStickman.Core
 {

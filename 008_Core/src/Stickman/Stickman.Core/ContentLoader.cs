@@ -87,7 +87,7 @@ namespace DrawAStickman.Core
             _sheetsLoaded = true;
         }
 
-        public virtual Image LoadTexture(string assetName, bool inSheet)
+        public virtual Image LoadTexture(string assetName, bool inSheet = true)
         {
             assetName = assetName.Replace("@2x", "_2x");
 

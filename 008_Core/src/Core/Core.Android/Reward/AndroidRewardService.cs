@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Android.Telephony;
 using Microsoft.Xna.Framework;
 using Newtonsoft.Json;
+using DrawAStickman.Services;
 
 namespace DrawAStickman.Core
 {

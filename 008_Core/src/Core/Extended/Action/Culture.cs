@@ -6,6 +6,7 @@ namespace DrawAStickman.Core
 	public enum Culture
 	{
 		English = 0,
+		EN = English,
 
 		Chinese
 	}

@@ -13,6 +13,7 @@ namespace DrawAStickman.Core
 		/// <summary>
 		/// Unicom spring 14
 		/// </summary>
-		UnicomSpring14
+		UnicomSpring14,
+		DravinixSpring14 = UnicomSpring14
 	}
 }

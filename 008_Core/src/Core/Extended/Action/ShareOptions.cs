@@ -11,6 +11,7 @@ namespace DrawAStickman.Core
 
 		Weibo,
 
-		Moments
+		Moments,
+		Buttons
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DrawAStickman.Core.Json;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Storage;
 
 namespace DrawAStickman.Core
 {

@@ -1,7 +1,6 @@
 using DrawAStickman.Core.Json;
 using Microsoft.Xna.Framework;
 using System.Linq;
-using Microsoft.Xna.Framework.Storage;
 
 namespace DrawAStickman.Core
 {

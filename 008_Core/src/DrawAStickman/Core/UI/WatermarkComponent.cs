@@ -1,8 +1,6 @@
 using DrawAStickman.Core.Json;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.GamerServices;
-using Microsoft.Xna.Framework.Storage;
 
 namespace DrawAStickman.Core
 {

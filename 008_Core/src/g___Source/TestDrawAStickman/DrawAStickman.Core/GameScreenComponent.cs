@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 
-using DrawAStickman.Core.Utility;
-using DrawAStickman.Core.Xml;
 using DrawAStickman.Core.Json;
 
 namespace DrawAStickman.Core

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 
-using DrawAStickman.Core.Utility;
 using DrawAStickman.Core.Json;
 
 namespace DrawAStickman.Core
@@ -40,7 +39,7 @@ namespace DrawAStickman.Core
 
 		protected override void OnFireMessage (EventMessage message)
 		{
-			if (message.Sender is DrawingComponent && DeathType == DeathType.NotDead)
+			if (message.Sender is DrawingComponent && DeathType == DeathType.None)
 			{
 				if (Bounds.Intersects(message.Bounds))
 				{

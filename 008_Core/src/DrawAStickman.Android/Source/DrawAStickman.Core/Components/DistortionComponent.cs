@@ -83,7 +83,7 @@ namespace DrawAStickman.Core
 			return newpoint;
 		}
 
-        public void Lock(Vector2? lockedPoint)
+        public void Lock(Vector2? lockedPoint = null)
         {
             if (lockedPoint.HasValue)
                 LockedPointDistorted = Distort(lockedPoint.Value);

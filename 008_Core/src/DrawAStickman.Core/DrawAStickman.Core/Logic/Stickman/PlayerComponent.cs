@@ -1,7 +1,5 @@
 using DrawAStickman.Core.Json;
-using DrawAStickman.Core.Messaging.Messages;
 #if __IOS__
-using Foundation;
 #endif
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
