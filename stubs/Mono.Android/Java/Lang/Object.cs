@@ -4,9 +4,15 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
-    public partial class Object : IDisposable
+    [Register("java/lang/Object", DoNotGenerateAcw = true)]
+    public partial class Object : IJavaObject, IDisposable
     {
-        public Object() { }
+        // A C# subclass made in C#: its Java side is the C# object itself.
+        public Object()
+        {
+            SetHandle(JNIEnv.StartCreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
+            JNIEnv.FinishCreateInstance(Handle, "()V");
+        }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
@@ -22,7 +28,15 @@ namespace Java.Lang
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
             Handle = value;
+            if (value != IntPtr.Zero)
+                JNIEnv.SetPeer(this, value);
         }
+
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+            => JNIEnv.GetObject<T>(handle, transfer);
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+            => JNIEnv.GetObject<T>(handle, transfer);
 
         public void Dispose()
         {
