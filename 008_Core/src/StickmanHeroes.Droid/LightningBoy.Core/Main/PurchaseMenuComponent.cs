@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using DrawAStickman.Core;
 using DrawAStickman.Core.Json;
+using Java.Util;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
