@@ -978,7 +978,7 @@ namespace DrawAStickman.Core
         {
             switch (promo)
             {
-                case Promo.DravinixSpring14:
+                case Promo.UnicomSpring14:
                     GivePowerUp(PowerUp.Armor, 1);
                     GivePowerUp(PowerUp.Revive, 5);
                     GiveRandomHints(3);

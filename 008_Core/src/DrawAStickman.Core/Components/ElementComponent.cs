@@ -871,7 +871,7 @@ namespace DrawAStickman.Core
 
 					switch (promo)
 					{
-						case Promo.DravinixSpring14:
+						case Promo.UnicomSpring14:
 						{
 							SetState("unicomspring14");
 							break;

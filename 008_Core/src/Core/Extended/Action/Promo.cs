@@ -13,7 +13,6 @@ namespace DrawAStickman.Core
 		/// <summary>
 		/// Unicom spring 14
 		/// </summary>
-		UnicomSpring14,
-		DravinixSpring14 = UnicomSpring14
+		UnicomSpring14
 	}
 }
