@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using Android.Content;
-using DrawAStickman.Core.Components;
 using DrawAStickman.Core.Json;
 using Microsoft.Xna.Framework;
 using Com.Google.Analytics.Tracking.Android;
@@ -979,7 +978,7 @@ namespace DrawAStickman.Core
         {
             switch (promo)
             {
-                case Promo.DravinixSpring14:
+                case Promo.UnicomSpring14:
                     GivePowerUp(PowerUp.Armor, 1);
                     GivePowerUp(PowerUp.Revive, 5);
                     GiveRandomHints(3);
