@@ -29,7 +29,7 @@ namespace AndroidHost
                 PackageName = package,
                 VersionName = (string)manifest.Attribute(Android + "versionName"),
                 ApplicationInfo = new ApplicationInfo { ClassName = ClassName(package, application), MetaData = metaData },
-            }, appDir, ClassName(package, launcher));
+            }, ClassName(package, launcher));
         }
 
         // android:name, where a leading dot means "in the app's package".

@@ -19,21 +19,18 @@ namespace Android.App
         static Activity _foreground;
 
         internal static PackageInfo Package;
-        internal static string AppDir;
+        static readonly string AppDir = AppContext.BaseDirectory;
         internal static Application App;
-        internal static AssetManager Assets;
         internal static Resources Resources;
         internal static PackageManager PackageManager;
 
         // ActivityThread.main: creates the Application, launches the given activity, then runs the main looper until no activity is left.
-        public static void Main(PackageInfo package, string appDir, string launcherActivity)
+        public static void Main(PackageInfo package, string launcherActivity)
         {
             Package = package;
-            AppDir = appDir;
             PackageManager = new PackageManager();
-            Assets = new AssetManager(Path.Combine(appDir, "Assets"));
             var launcher = ClassFor(launcherActivity);
-            Resources = new Resources(Path.Combine(appDir, "Resources"), launcher.Assembly);
+            Resources = new Resources(Path.Combine(AppDir, "Resources"), launcher.Assembly);
             var appClass = package.ApplicationInfo.ClassName;
             App = appClass == null ? new Application() : (Application)Activator.CreateInstance(ClassFor(appClass), IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             Log(App.GetType().FullName + ".OnCreate");

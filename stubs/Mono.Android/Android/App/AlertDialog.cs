@@ -1,5 +1,6 @@
 // Stand-in for Android's android.app.AlertDialog and its Builder: a dialog with a title, a message and buttons.
 using System;
+using System.Threading;
 using Android.Content;
 
 namespace Android.App
@@ -14,8 +15,6 @@ namespace Android.App
 
         internal string Message { get; set; }
 
-        internal bool Cancelable { get; set; } = true;
-
         internal int PositiveText { get; set; }
 
         internal int NegativeText { get; set; }
@@ -23,6 +22,40 @@ namespace Android.App
         internal EventHandler<DialogClickEventArgs> PositiveHandler { get; set; }
 
         internal EventHandler<DialogClickEventArgs> NegativeHandler { get; set; }
+
+        static AlertDialog _asking;
+        static Thread _reader;
+
+        /// <summary>Not drawn: the title, message and buttons go to the log, and the answer is typed on standard input.</summary>
+        internal override void OnShown()
+        {
+            var resources = Context.Resources;
+            Android.Util.Log.Info("AlertDialog", Title + ": " + Message
+                + (PositiveHandler != null ? "  [1] " + resources.GetString(PositiveText) : "")
+                + (NegativeHandler != null ? "  [2] " + resources.GetString(NegativeText) : "") + "  (type the number and Enter)");
+            _asking = this;
+            if (_reader == null)
+            {
+                _reader = new Thread(ReadAnswers) { IsBackground = true, Name = "dialog answers" };
+                _reader.Start();
+            }
+        }
+
+        // A click runs on this thread, as on Android it runs on the UI thread and not in the game's loop (which waits for it).
+        static void ReadAnswers()
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                var dialog = _asking;
+                var handler = line.Trim() == "1" ? dialog?.PositiveHandler : line.Trim() == "2" ? dialog?.NegativeHandler : null;
+                if (handler == null)
+                    continue;
+                _asking = null;
+                dialog.Dismiss();
+                handler(dialog, new DialogClickEventArgs(line.Trim() == "1" ? -1 : -2));
+            }
+        }
 
         public partial class Builder : Java.Lang.Object
         {
@@ -61,7 +94,7 @@ namespace Android.App
 
             public Builder SetCancelable(bool cancelable)
             {
-                _dialog.Cancelable = cancelable;
+                _dialog.SetCancelable(cancelable);
                 return this;
             }
 

@@ -10,6 +10,7 @@ namespace Android.App
     public partial class Dialog : Java.Lang.Object
     {
         readonly Dictionary<int, View> _views = new Dictionary<int, View>();
+        readonly List<View> _content = new List<View>();
         bool _created;
 
         public Dialog(Context context, int themeResId)
@@ -19,6 +20,22 @@ namespace Android.App
         }
 
         public Context Context { get; }
+
+        internal bool Cancelable { get; private set; } = true;
+
+        public void SetCancelable(bool flag)
+        {
+            Cancelable = flag;
+        }
+
+        public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener)
+        {
+        }
+
+        public void AddContentView(View view, ViewGroup.LayoutParams @params)
+        {
+            _content.Add(view);
+        }
 
         public Window Window { get; }
 
@@ -52,6 +69,13 @@ namespace Android.App
                 OnCreate(null);
             }
             Showing = true;
+            OnShown();
+        }
+
+        /// <summary>Dialogs are not drawn: what one shows goes to the log.</summary>
+        internal virtual void OnShown()
+        {
+            Android.Util.Log.Info("Dialog", GetType().Name + " shows " + (ContentLayout != 0 ? Context.Resources.Describe(ContentLayout) : string.Join(", ", _content.ConvertAll(v => v.GetType().Name))));
         }
 
         public void Dismiss()

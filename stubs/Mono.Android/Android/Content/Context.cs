@@ -1,6 +1,8 @@
-// Stand-in for Android's android.content.Context and ContextWrapper.
+// Stand-in for Android's android.content.Context and ContextWrapper: what the app's package gives each context (name, data folders, assets, resources, package manager) and StartActivity.
 using System;
 using System.IO;
+using Android.App;
+using Android.Content.PM;
 using Android.Content.Res;
 
 namespace Android.Content
@@ -10,17 +12,19 @@ namespace Android.Content
         public const string TelephonyService = "phone";
 
         AssetManager _assets;
-        Resources _resources;
 
         /// <summary>The app's assets: the Assets folder beside the program.</summary>
         public virtual AssetManager Assets => _assets ??= new AssetManager(Path.Combine(AppContext.BaseDirectory, "Assets"));
 
-        public virtual Resources Resources => _resources ??= new Resources();
+        public virtual Resources Resources => ActivityThread.Resources;
 
-        public virtual Context ApplicationContext => this;
+        public virtual PackageManager PackageManager => ActivityThread.PackageManager;
 
-        public virtual string PackageName { get; set; }
+        public virtual Context ApplicationContext => (Context)ActivityThread.App ?? this;
 
+        public virtual string PackageName => ActivityThread.Package?.PackageName;
+
+        // Android's /data/data/<package>/files and /cache: here folders under the user's data folder.
         public virtual Java.IO.File FilesDir => DataDir("files");
 
         public virtual Java.IO.File CacheDir => DataDir("cache");
@@ -38,9 +42,13 @@ namespace Android.Content
             return name == TelephonyService ? new Android.Telephony.TelephonyManager() : null;
         }
 
+        /// <summary>An intent naming an activity of the app starts it; no other app is on this device.</summary>
         public virtual void StartActivity(Intent intent)
         {
-            Android.Util.Log.Info("Context", "startActivity " + intent);
+            if (intent.Component != null)
+                ActivityThread.Post(() => ActivityThread.Launch(intent.Component));
+            else
+                Android.Util.Log.Info("Context", "startActivity " + intent + ": no activity on this device handles it");
         }
     }
 
