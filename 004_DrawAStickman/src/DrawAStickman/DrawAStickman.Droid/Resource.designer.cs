@@ -264,6 +264,7 @@ namespace DrawAStickman.Droid {
         public class Layout {
             public const int act_send = 2130903040;
             public const int act_single_pic = 2130903041;
+            public const int Preloader = 2130903050;
             public const int share_list = 2130903042;
             public const int share_list_item = 2130903043;
             public const int Splash = 2130903044;
@@ -1398,6 +1399,7 @@ namespace DrawAStickman.Droid {
             public const int CustomProgressSpinner = 2131165188;
             public const int Dialog_Fullscreen = 2131165185;
             public const int ResumeTheme = 2131165187;
+            public const int Spinner = 2131165192;
             public const int Theme_billing_dialog = 2131165184;
             public const int Theme_leaderboard_dialog = 2131165186;
             public const int TwDialogStyle = 2131165189;

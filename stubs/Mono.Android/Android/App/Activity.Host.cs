@@ -18,6 +18,7 @@ namespace Android.App
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         public virtual void OnAttachedToWindow() { }
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data) { }
 
         public void SetContentView(int layoutResID)
         {

@@ -11,5 +11,13 @@ namespace Android.Content
         {
             Component = type;
         }
+
+        internal ActivityFlags Flags;
+
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
     }
 }

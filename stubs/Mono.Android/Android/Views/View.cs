@@ -30,6 +30,8 @@ namespace Android.Views
         {
             public const int MatchParent = -1;
 
+            public const int WrapContent = -2;
+
             public LayoutParams(int width, int height)
             {
                 Width = width;

@@ -1,4 +1,4 @@
-// Stand-in for Android's widgets android.widget.FrameLayout, TextView, Button and EditText.
+// Stand-in for Android's widgets android.widget.FrameLayout, LinearLayout, TextView, Button, EditText and ProgressBar.
 using Android.Content;
 using Android.Views;
 
@@ -39,6 +39,27 @@ namespace Android.Widget
     public partial class EditText : TextView
     {
         public EditText(Context context) : base(context)
+        {
+        }
+    }
+
+    public partial class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context)
+        {
+        }
+
+        public new partial class LayoutParams : ViewGroup.LayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height)
+            {
+            }
+        }
+    }
+
+    public partial class ProgressBar : View
+    {
+        public ProgressBar(Context context) : base(context)
         {
         }
     }

@@ -33,7 +33,7 @@ namespace DrawAStickman.Droid
         {
             switch (ChineseStore)
             {
-                case ChinaMarkets.China:
+                case ChinaMarkets.GameHall:
                     MobilePayer.CmccExit(Game.Activity as Activity, this);
                     return true;
                 default:
@@ -52,18 +52,18 @@ namespace DrawAStickman.Droid
         {
             switch (ChineseStore)
             {
-                case ChinaMarkets.BaiduStore:
-                case ChinaMarkets.iAppGame:
-                case ChinaMarkets.QiYiStore:
-                case ChinaMarkets.Tencent:
+                case ChinaMarkets.ChinaUnicom:
+                case ChinaMarkets.MobileMarket:
+                case ChinaMarkets.C360:
+                case ChinaMarkets.ChinaUnicomBB:
                     var intent = new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse("http://www.stickman-studio.example/games"));
                     Game.Activity.StartActivity(intent);
                     break;
-                case ChinaMarkets.Telecom:
+                case ChinaMarkets.ChinaTelecom:
                     var intentTel = new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse("http://wapgame.189.cn"));
                     Game.Activity.StartActivity(intentTel);
                     break;
-                case ChinaMarkets.China:
+                case ChinaMarkets.GameHall:
                     MobilePayer.CmccViewMoreGames(Game.Activity as Activity);
                     break;
             }
@@ -106,19 +106,19 @@ namespace DrawAStickman.Droid
 
             switch (ChineseStore)
             {
-                case ChinaMarkets.BaiduStore:
+                case ChinaMarkets.ChinaUnicom:
                     channel = 3001;
                     break;
-                case ChinaMarkets.iAppGame:
+                case ChinaMarkets.MobileMarket:
                     channel = 6000;
                     break;
-                case ChinaMarkets.China:
+                case ChinaMarkets.GameHall:
                     channel = 4000;
                     break;
-                case ChinaMarkets.Telecom:
+                case ChinaMarkets.ChinaTelecom:
                     channel = 5000;
                     break;
-                case ChinaMarkets.Tencent:
+                case ChinaMarkets.ChinaUnicomBB:
                     channel = 8000;
                     break;
                 default:

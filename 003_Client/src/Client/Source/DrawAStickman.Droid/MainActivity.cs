@@ -69,7 +69,7 @@ namespace DrawAStickman.Droid
 			_shareService = _game.Services.GetService<AndroidSharingService>();
 			_gameDataManager = _game.Services.GetService<GameDataManager>();
             _purchaseService = _game.Services.GetService<PurchaseService>();
-			_purchaseService.ChineseStore = ChinaMarkets.China;
+			_purchaseService.ChineseStore = ChinaMarkets.GameHall;
             _messenger.Subscribe<GlobalMessage>("level", OnLevelMessage);
             _messenger.Subscribe<GlobalMessage>("error", OnErrorMessage);
             _messenger.Subscribe<GlobalMessage>("analytics", OnAnalyticsMessage);

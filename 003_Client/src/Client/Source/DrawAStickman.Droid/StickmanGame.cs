@@ -12,8 +12,6 @@ using Com.Google.Analytics.Tracking.Android;
 using DrawAStickman.Core;
 using Java.Util;
 using Android.Content.PM;
-using Android.Media;
-using Android.Provider;
 using Java.IO;
 using Newtonsoft.Json;
 
