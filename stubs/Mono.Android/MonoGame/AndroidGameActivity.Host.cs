@@ -16,6 +16,11 @@ namespace Microsoft.Xna.Framework
         {
             // MonoGame's AndroidGameActivity knows its game from inside MonoGame (Game.Instance).
             var game = (Game)typeof(Game).GetProperty("Instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            // The window is the device's whole screen (MonoGame for Android's full screen hides the status bar; here it would switch the
+            // display's mode), and its surface is made as MonoGame for Android asks EGL for it: 4 samples when multisampling is preferred.
+            var graphics = (GraphicsDeviceManager)game.Services.GetService(typeof(IGraphicsDeviceManager));
+            graphics.IsFullScreen = false;
+            graphics.PreparingDeviceSettings += (sender, e) => e.GraphicsDeviceInformation.PresentationParameters.MultiSampleCount = graphics.PreferMultiSampling ? 4 : 0;
             TouchPanel.EnableMouseTouchPoint = true;
             game.Components.Add(new MainLooper(game));
             game.Activated += (sender, e) => ActivityThread.Post(PerformResume);
