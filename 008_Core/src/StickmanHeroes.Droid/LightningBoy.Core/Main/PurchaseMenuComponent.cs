@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using DrawAStickman.Core;
 using DrawAStickman.Core.Json;
-using Android.Gms.Analytics;
-using DrawAStickman.Android;
 using Java.Util;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
