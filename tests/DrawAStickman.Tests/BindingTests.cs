@@ -7,6 +7,8 @@ using Xunit;
 
 namespace DrawAStickman.Tests
 {
+    // Tests that redirect Console (where the Java side logs) share this collection, so they do not run at the same time.
+    [Collection("Console")]
     public class BindingTests
     {
         static string JavaLog(Action action)
