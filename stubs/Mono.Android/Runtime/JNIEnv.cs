@@ -180,7 +180,6 @@ namespace Android.Runtime
             return result;
         }
 
-        public static T[] GetArray<T>(IntPtr array_ptr) => (T[]) GetArray(array_ptr, JniHandleOwnership.DoNotTransfer, typeof(T));
 
         public static void CopyArray<T>(IntPtr src, T[] dest) => CopyArray((Array) Get(src), dest);
 
@@ -223,21 +222,14 @@ namespace Android.Runtime
         // ---- object creation ----
 
         public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] parms) => NewHandle(null);
-        public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* parms) => NewHandle(null);
         public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] parms) => NewObject(jclass, constructorId, parms);
-        public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, JValue* parms) => NewObject(jclass, constructorId, parms);
 
         // The C# side of the object is made by its own constructor, the Java side was made by StartCreateInstance.
         public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, params JValue[] parms) { }
-        public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* parms) { }
         public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] parms) { }
-        public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* parms) { }
 
         public static IntPtr CreateInstance(Type type, string signature, params JValue[] constructorParameters) => StartCreateInstance(type, signature, constructorParameters);
-        public static IntPtr CreateInstance(IntPtr jniClass, string signature, params JValue[] constructorParameters) => NewObject(jniClass, GetMethodID(jniClass, "<init>", signature), constructorParameters);
-        public static IntPtr CreateInstance(string jniClassName, string signature, params JValue[] constructorParameters) => CreateInstance(FindClass(jniClassName), signature, constructorParameters);
 
-        public static IntPtr NewObject(IntPtr jclass, IntPtr jmethod, JValue* parms) => NewObject(jclass, jmethod, Args(jmethod, parms));
 
         public static IntPtr NewObject(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
         {
@@ -454,21 +446,11 @@ namespace Android.Runtime
         }
 
         public static IntPtr GetObjectField(IntPtr jobject, IntPtr jfieldID) => ToHandle(GetField(jobject, jfieldID));
-        public static bool GetBooleanField(IntPtr jobject, IntPtr jfieldID) => (bool) GetField(jobject, jfieldID);
-        public static int GetIntField(IntPtr jobject, IntPtr jfieldID) => (int) GetField(jobject, jfieldID);
         public static long GetLongField(IntPtr jobject, IntPtr jfieldID) => (long) GetField(jobject, jfieldID);
         public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID) => ToHandle(GetField(IntPtr.Zero, jfieldID));
-        public static bool GetStaticBooleanField(IntPtr jclass, IntPtr jfieldID) => (bool) GetField(IntPtr.Zero, jfieldID);
-        public static int GetStaticIntField(IntPtr jclass, IntPtr jfieldID) => (int) GetField(IntPtr.Zero, jfieldID);
-        public static long GetStaticLongField(IntPtr jclass, IntPtr jfieldID) => (long) GetField(IntPtr.Zero, jfieldID);
 
         public static void SetField(IntPtr jobject, IntPtr jfieldID, IntPtr value) => SetField(jobject, jfieldID, Get(value));
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, bool value) => SetField(jobject, jfieldID, (object) value);
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, int value) => SetField(jobject, jfieldID, (object) value);
         public static void SetField(IntPtr jobject, IntPtr jfieldID, long value) => SetField(jobject, jfieldID, (object) value);
         public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, IntPtr value) => SetField(IntPtr.Zero, jfieldID, Get(value));
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, bool value) => SetField(IntPtr.Zero, jfieldID, (object) value);
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, int value) => SetField(IntPtr.Zero, jfieldID, (object) value);
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, long value) => SetField(IntPtr.Zero, jfieldID, (object) value);
     }
 }
