@@ -230,7 +230,6 @@ namespace Android.Runtime
 
         public static IntPtr CreateInstance(Type type, string signature, params JValue[] constructorParameters) => StartCreateInstance(type, signature, constructorParameters);
 
-
         public static IntPtr NewObject(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
         {
             var ctor = (JavaMember) Get(jmethod);
@@ -359,8 +358,9 @@ namespace Android.Runtime
 
         static void Log(JavaMember method, List<string> types, JValue[] parms)
         {
-            var args = types.Select((t, i) => ClrType(t) == typeof(IntPtr) ? Show(Get(parms [i].l)) : ClrType(t) == typeof(string) ? Show(Get(parms [i].l)) :
-                ClrType(t) == typeof(bool) ? (parms [i].z ? "true" : "false") : Convert.ToString(FromJValue(parms [i], ClrType(t)), CultureInfo.InvariantCulture));
+            var args = types.Select((t, i) => t == "Z" ? (parms [i].z ? "true" : "false")
+                : t.Length == 1 ? Convert.ToString(FromJValue(parms [i], ClrType(t)), CultureInfo.InvariantCulture)
+                : Show(Get(parms [i].l)));
             Console.WriteLine($"java: {method.Class}.{method.Name}({string.Join(", ", args)})");
         }
 
