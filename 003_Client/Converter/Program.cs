@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using DrawAStickman.Core.Json;
+using Newtonsoft.Json;
+
+namespace DrawAStickman.Converter
+{
+	/// <summary>
+	/// Converter DATA ASSETS: each Data/{levels,elements,drawings,spritesheets}/NAME.json, shaped like the
+	/// DrawAStickman.Core.Json classes, becomes ASSETS/NAME.bin, gzip around BinaryLoader's own Write method.
+	/// Converter audio OUT OGG sound:NAME... song:NAME...: silent .xnb placeholders (see SilentAudio).
+	/// </summary>
+	static class Program
+	{
+		static int Main(string[] args)
+		{
+			if (args.Length > 2 && args[0] == "audio")
+			{
+				SilentAudio.Write(args[1], args[2], args[3..]);
+				return 0;
+			}
+			if (args.Length != 2)
+			{
+				Console.Error.WriteLine("usage: Converter DATA_DIR ASSETS_DIR | Converter audio OUT_DIR OGG_FILE sound:NAME... song:NAME...");
+				return 1;
+			}
+
+			Directory.CreateDirectory(args[1]);
+			var loader = new BinaryLoader();
+			foreach (var file in Directory.GetFiles(args[0], "*.json", SearchOption.AllDirectories))
+			{
+				var name = Path.GetFileNameWithoutExtension(file);
+				var json = File.ReadAllText(file);
+				Action<BinaryWriter> write;
+				switch (Path.GetFileName(Path.GetDirectoryName(file)))
+				{
+					case "levels":
+						var level = JsonConvert.DeserializeObject<Level>(json);
+						level.Name ??= name;
+						// BinaryWriter takes no null string: Type and StartState of a placed element default to empty.
+						foreach (var element in level.Elements)
+							Placed(element);
+						foreach (var element in level.UIElements)
+							Placed(element);
+						write = writer => loader.WriteLevel(writer, level);
+						break;
+					case "elements":
+						var elementFile = JsonConvert.DeserializeObject<Element>(json);
+						elementFile.JSONFile = name;
+						write = writer => loader.WriteElement(writer, elementFile);
+						break;
+					case "drawings":
+						var drawing = JsonConvert.DeserializeObject<Drawing>(json);
+						drawing.JSONFile = name;
+						foreach (var state in drawing.States)
+							state.PencilImage ??= string.Empty;
+						write = writer => loader.WriteDrawing(writer, drawing);
+						break;
+					case "spritesheets":
+						var sheet = JsonConvert.DeserializeObject<SpriteSheet>(json);
+						sheet.File ??= name;
+						// A tile names its art by its key and lies in this sheet's texture unless it says otherwise.
+						foreach (var tile in sheet.Tiles)
+						{
+							tile.Value.File ??= tile.Key;
+							tile.Value.Sheet ??= sheet.File;
+						}
+						write = writer => loader.WriteSpriteSheet(writer, sheet);
+						break;
+					default:
+						throw new InvalidDataException("Not a data folder: " + file);
+				}
+
+				using (var gzip = new GZipStream(File.Create(Path.Combine(args[1], name + ".bin")), CompressionLevel.Optimal))
+				using (var writer = new BinaryWriter(gzip))
+					write(writer);
+				Console.WriteLine(name + ".bin");
+			}
+			return 0;
+		}
+
+		static void Placed(Element element)
+		{
+			element.Type ??= string.Empty;
+			element.StartState ??= string.Empty;
+		}
+	}
+}
