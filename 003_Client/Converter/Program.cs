@@ -9,20 +9,20 @@ namespace DrawAStickman.Converter
 	/// <summary>
 	/// Converter DATA ASSETS: each Data/{levels,elements,drawings,spritesheets}/NAME.json, shaped like the
 	/// DrawAStickman.Core.Json classes, becomes ASSETS/NAME.bin, gzip around BinaryLoader's own Write method.
-	/// Converter audio OUT OGG sound:NAME... song:NAME...: silent .xnb placeholders (see SilentAudio).
+	/// Converter audio MGCB OUT_DIR: the silent sound and music .xnb placeholders that MGCB lists (see SilentAudio).
 	/// </summary>
 	static class Program
 	{
 		static int Main(string[] args)
 		{
-			if (args.Length > 2 && args[0] == "audio")
+			if (args.Length == 3 && args[0] == "audio")
 			{
-				SilentAudio.Write(args[1], args[2], args[3..]);
+				SilentAudio.Write(args[1], args[2]);
 				return 0;
 			}
 			if (args.Length != 2)
 			{
-				Console.Error.WriteLine("usage: Converter DATA_DIR ASSETS_DIR | Converter audio OUT_DIR OGG_FILE sound:NAME... song:NAME...");
+				Console.Error.WriteLine("usage: Converter DATA_DIR ASSETS_DIR | Converter audio MGCB_FILE OUT_DIR");
 				return 1;
 			}
 
