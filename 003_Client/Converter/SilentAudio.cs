@@ -36,7 +36,9 @@ namespace DrawAStickman.Converter
 							writer.Write7BitEncodedInt(2); // ReadObject<int>: the Int32Reader
 							writer.Write(1000);
 						});
-						File.Copy(ogg, Path.Combine(outDir, name + ".ogg"), true);
+						var copy = Path.Combine(outDir, name + ".ogg");
+						if (!File.Exists(copy) || File.GetLastWriteTimeUtc(copy) < File.GetLastWriteTimeUtc(ogg))
+							File.Copy(ogg, copy, true);
 					}
 					else
 					{
