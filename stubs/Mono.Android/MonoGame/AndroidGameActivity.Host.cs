@@ -29,8 +29,17 @@ namespace Microsoft.Xna.Framework
             BackKey.Attach(window);
         }
 
+        // Runs the main thread's queue, and feeds the mouse to the touch panel: MonoGame's WinForms window does that when
+        // EnableMouseTouchPoint is on, DesktopGL's does not, so the left button is one finger here (read from SDL's own mouse
+        // state in the window: DesktopGL's Mouse asks X for the global pointer, which does not follow a drag under Xvfb).
         sealed class MainLooper : GameComponent
         {
+            static readonly MethodInfo AddTouchEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static,
+                new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2), typeof(bool) });
+            const uint LeftButton = 1;
+            [DllImport(BackKey.Sdl)] static extern uint SDL_GetMouseState(out int x, out int y);
+            bool _touching;
+
             public MainLooper(Game game) : base(game)
             {
                 UpdateOrder = int.MinValue;
@@ -39,13 +48,17 @@ namespace Microsoft.Xna.Framework
             public override void Update(GameTime gameTime)
             {
                 ActivityThread.RunPending();
+                var down = (SDL_GetMouseState(out var x, out var y) & LeftButton) != 0 && Game.IsActive;
+                if (down || _touching)
+                    AddTouchEvent.Invoke(null, new object[] { 0, down ? (_touching ? TouchLocationState.Moved : TouchLocationState.Pressed) : TouchLocationState.Released, new Vector2(x, y), true });
+                _touching = down;
             }
         }
 
         // The Back key: a virtual SDL game controller whose Back button follows the Escape key, so that GamePad.GetState sees Buttons.Back.
         static class BackKey
         {
-            const string Sdl = "libSDL2-2.0.so.0";
+            internal const string Sdl = "libSDL2-2.0.so.0";
             const int GameControllerType = 1, ButtonBack = 4, ButtonCount = 21, AxisCount = 6;
 
             [DllImport(Sdl)] static extern int SDL_JoystickAttachVirtual(int type, int naxes, int nbuttons, int nhats);
