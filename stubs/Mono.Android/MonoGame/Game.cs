@@ -7,10 +7,11 @@ namespace Microsoft.Xna.Framework
 
         extension(Game)
         {
-            /// <summary>The activity the game runs in (MonoGame for Android: Game.Activity).</summary>
+            /// <summary>The activity the game runs in (MonoGame for Android: Game.Activity). A desktop start
+            /// (006's Program: new StickmanGame(), no Android) gets a plain activity of the stand-in.</summary>
             public static AndroidGameActivity Activity
             {
-                get => _activity;
+                get => _activity ??= new AndroidGameActivity();
                 set => _activity = value;
             }
         }
