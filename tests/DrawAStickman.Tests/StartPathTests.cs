@@ -109,6 +109,7 @@ namespace DrawAStickman.Tests
             finally
             {
                 Dispose(Game.Activity);
+                Game.Activity = null; // the app's process has ended
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldHome);
                 Directory.Delete(home, true);
             }
