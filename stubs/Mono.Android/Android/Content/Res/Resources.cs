@@ -10,7 +10,7 @@ namespace Android.Content.Res
     public partial class Resources : Java.Lang.Object
     {
         // Android's own values (framework-res) that the app shows: android.R.string.yes and no.
-        static readonly Dictionary<string, string> System = new Dictionary<string, string> { ["string/yes"] = "OK", ["string/no"] = "Cancel" };
+        static readonly Dictionary<string, string> System = new Dictionary<string, string> { ["string/Yes"] = "OK", ["string/No"] = "Cancel" };
 
         readonly string _dir;
         readonly Dictionary<int, string> _names = new Dictionary<int, string>();
