@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Reflection;
 using DrawAStickman.Core.Json;
 using Newtonsoft.Json;
 
@@ -33,6 +36,7 @@ namespace DrawAStickman.Converter
 				var name = Path.GetFileNameWithoutExtension(file);
 				var json = File.ReadAllText(file);
 				Action<BinaryWriter> write;
+				object data;
 				switch (Path.GetFileName(Path.GetDirectoryName(file)))
 				{
 					case "levels":
@@ -44,11 +48,13 @@ namespace DrawAStickman.Converter
 						foreach (var element in level.UIElements)
 							Placed(element);
 						write = writer => loader.WriteLevel(writer, level);
+						data = level;
 						break;
 					case "elements":
 						var elementFile = JsonConvert.DeserializeObject<Element>(json);
 						elementFile.JSONFile = name;
 						write = writer => loader.WriteElement(writer, elementFile);
+						data = elementFile;
 						break;
 					case "drawings":
 						var drawing = JsonConvert.DeserializeObject<Drawing>(json);
@@ -56,6 +62,7 @@ namespace DrawAStickman.Converter
 						foreach (var state in drawing.States)
 							state.PencilImage ??= string.Empty;
 						write = writer => loader.WriteDrawing(writer, drawing);
+						data = drawing;
 						break;
 					case "spritesheets":
 						var sheet = JsonConvert.DeserializeObject<SpriteSheet>(json);
@@ -67,17 +74,46 @@ namespace DrawAStickman.Converter
 							tile.Value.Sheet ??= sheet.File;
 						}
 						write = writer => loader.WriteSpriteSheet(writer, sheet);
+						data = sheet;
 						break;
 					default:
 						throw new InvalidDataException("Not a data folder: " + file);
 				}
 
+				KeyIndexes(data, new HashSet<object>(ReferenceEqualityComparer.Instance));
 				using (var gzip = new GZipStream(File.Create(Path.Combine(args[1], name + ".bin")), CompressionLevel.Optimal))
 				using (var writer = new BinaryWriter(gzip))
 					write(writer);
 				Console.WriteLine(name + ".bin");
 			}
 			return 0;
+		}
+
+		// BinaryLoader writes a dictionary's values only and keys each by its Index on reading: a JSON key is that Index.
+		static void KeyIndexes(object node, HashSet<object> seen)
+		{
+			if (node == null || node is string || node.GetType().IsValueType || !seen.Add(node))
+				return;
+			if (node is IDictionary dictionary)
+			{
+				foreach (DictionaryEntry entry in dictionary)
+				{
+					var index = entry.Value?.GetType().GetField("Index");
+					if (entry.Key is int key && index?.FieldType == typeof(short))
+						index.SetValue(entry.Value, (short)key);
+					KeyIndexes(entry.Value, seen);
+				}
+			}
+			else if (node is IEnumerable list)
+			{
+				foreach (var item in list)
+					KeyIndexes(item, seen);
+			}
+			else if (node.GetType().Namespace == typeof(Level).Namespace)
+			{
+				foreach (var field in node.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+					KeyIndexes(field.GetValue(node), seen);
+			}
 		}
 
 		static void Placed(Element element)

@@ -56,7 +56,7 @@ namespace DrawAStickman.Tests
             }));
         }
 
-        static void Publish(Game game, string type, string name)
+        internal static void Publish(Game game, string type, string name)
         {
             game.Services.GetService<IMessengerHub>().Publish(type, new GlobalMessage(game, new GlobalEvent { Type = type, Name = name }));
         }
@@ -72,7 +72,7 @@ namespace DrawAStickman.Tests
 
         // Runs the program; once a level is up, step sees the game and the level's name on the game thread until it says done
         // (or a minute passes); then the game stops. Returns the last level's name.
-        static string Run(Func<Droid.StickmanGame, string, bool> step)
+        internal static string Run(Func<Droid.StickmanGame, string, bool> step)
         {
             var home = Directory.CreateTempSubdirectory().FullName;
             var oldHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");

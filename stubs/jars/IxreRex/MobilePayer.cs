@@ -17,15 +17,27 @@ namespace Jars.com.ixrerex.securitypay
             JNIEnv.DeleteLocalRef(reason);
         }
 
+        // The operator's exit dialog is shown once: while it is open, a further cmccExit shows nothing.
+        static volatile bool _exitDialogOpen;
+
         public static void cmccExit(IntPtr activity, IntPtr callback)
         {
+            if (_exitDialogOpen)
+                return;
+            _exitDialogOpen = true;
             var callbackClass = JNIEnv.GetObjectClass(callback);
             new Android.App.AlertDialog.Builder(JNIEnv.GetObject<Android.App.Activity>(activity, JniHandleOwnership.DoNotTransfer))
                 .SetTitle("China Mobile")
                 .SetMessage("Exit the game?")
-                .SetPositiveButton(Android.Resource.String.Yes, (sender, e) => JNIEnv.CallVoidMethod(callback, JNIEnv.GetMethodID(callbackClass, "onConfirmExit", "()V")))
-                .SetNegativeButton(Android.Resource.String.No, (sender, e) => JNIEnv.CallVoidMethod(callback, JNIEnv.GetMethodID(callbackClass, "onCancelExit", "()V")))
+                .SetPositiveButton(Android.Resource.String.Yes, (sender, e) => Answer(callback, callbackClass, "onConfirmExit"))
+                .SetNegativeButton(Android.Resource.String.No, (sender, e) => Answer(callback, callbackClass, "onCancelExit"))
                 .Show();
+        }
+
+        static void Answer(IntPtr callback, IntPtr callbackClass, string method)
+        {
+            _exitDialogOpen = false;
+            JNIEnv.CallVoidMethod(callback, JNIEnv.GetMethodID(callbackClass, method, "()V"));
         }
     }
 }
