@@ -40,12 +40,12 @@ namespace DrawAStickman.Core
         }
 
         /// <summary>
-        /// The string resource named key, or the key itself when there is none
+        /// The string resource named key (its '.' and '-' are '_' in the Resource class, as aapt names them), or the key itself when there is none
         /// </summary>
         public string GetString(string key)
         {
             int id;
-            return _ids.TryGetValue(key, out id) ? Game.Activity.Resources.GetString(id) : key;
+            return _ids.TryGetValue(key.Replace('.', '_').Replace('-', '_'), out id) ? Game.Activity.Resources.GetString(id) : key;
         }
     }
 }
