@@ -381,7 +381,8 @@ namespace DrawAStickman.Core
 						BackButtonPressed ();
 					}
 					_oldBackButton = currentBack;
-				}
+				} else
+					_oldBackButton = ButtonState.Released;
 
 				_lastGameTime = gameTime;
 
