@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Android.Content.PM;
 using Android.Content.Res;
 using Android.Runtime;
@@ -25,7 +26,16 @@ namespace Android.App
         internal static PackageManager PackageManager;
 
         // ActivityThread.main: creates the Application, launches the given activity, then runs the main looper until no activity is left.
+        // The main thread has the SynchronizationContext Xamarin.Android gives it (the thread's own is given back when the process ends).
         public static void Main(PackageInfo package, string launcherActivity)
+        {
+            var threadContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SyncContext());
+            try { Run(package, launcherActivity); }
+            finally { SynchronizationContext.SetSynchronizationContext(threadContext); }
+        }
+
+        static void Run(PackageInfo package, string launcherActivity)
         {
             Package = package;
             PackageManager = new PackageManager();
