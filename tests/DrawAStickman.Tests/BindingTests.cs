@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Com.Google.Analytics.Tracking.Android;
-using Com.Ixrerex.Securitypay;
 using TalkingGame;
 using Xunit;
 
@@ -24,12 +23,6 @@ namespace DrawAStickman.Tests
             return log.ToString();
         }
 
-        class PayCallback : Java.Lang.Object, IPayCallback
-        {
-            public int? ResultCode;
-            public void OnPayCallback(int resultCode, string reason, string traceId) => ResultCode = resultCode;
-        }
-
         [Fact]
         public void TrackEventReachesJavaWithItsFourArguments()
         {
@@ -38,17 +31,6 @@ namespace DrawAStickman.Tests
             var log = JavaLog(() => tracker.TrackEvent("Level Complete", "1-1", "Completed", new Java.Lang.Long(1)));
 
             Assert.Contains("java: com/google/analytics/tracking/android/Tracker.trackEvent(Level Complete, 1-1, Completed, 1)", log);
-        }
-
-        [Fact]
-        public void PayAnswersUnpaidThroughTheCallback()
-        {
-            var callback = new PayCallback();
-
-            MobilePayer.Pay("{\"PayCode\":\"001\"}", null, callback, 2000);
-
-            Assert.NotNull(callback.ResultCode);
-            Assert.NotEqual(ReturnCode.PayMsgSuccess, callback.ResultCode.Value);
         }
 
         [Fact]

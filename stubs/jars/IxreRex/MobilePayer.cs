@@ -1,4 +1,4 @@
-// Stand-in for the Java side of IxreRex pay, com.ixrerex.securitypay.MobilePayer: there is no billing here, so every payment answers unpaid; cmccExit is the operator's exit dialog, answered on the host's standard input.
+// Stand-in for the Java side of IxreRex pay, com.ixrerex.securitypay.MobilePayer: there is no billing here, so every payment answers unpaid (later, on the UI thread); cmccExit is the operator's exit dialog, answered on the host's standard input.
 using System;
 using Android.Runtime;
 
@@ -9,12 +9,17 @@ namespace Jars.com.ixrerex.securitypay
         // ReturnCode.PAY_MSG_FAILURE_NOPAYMETHOD
         const int PAY_MSG_FAILURE_NOPAYMETHOD = 1003;
 
+        // The answer comes later, on the UI thread, as the SDK's pay screen gives it.
         public static void pay(string payInfo, IntPtr activity, IntPtr callback, int payType)
         {
-            var onPayCallback = JNIEnv.GetMethodID(JNIEnv.GetObjectClass(callback), "onPayCallback", "(ILjava/lang/String;Ljava/lang/String;)V");
-            var reason = JNIEnv.NewString("no pay method");
-            JNIEnv.CallVoidMethod(callback, onPayCallback, new JValue(PAY_MSG_FAILURE_NOPAYMETHOD), new JValue(reason), new JValue(IntPtr.Zero));
-            JNIEnv.DeleteLocalRef(reason);
+            Console.WriteLine("java: com/ixrerex/securitypay/MobilePayer.pay(" + payInfo + ", " + payType + "): unpaid, no pay method");
+            JNIEnv.GetObject<Android.App.Activity>(activity, JniHandleOwnership.DoNotTransfer).RunOnUiThread(() =>
+            {
+                var onPayCallback = JNIEnv.GetMethodID(JNIEnv.GetObjectClass(callback), "onPayCallback", "(ILjava/lang/String;Ljava/lang/String;)V");
+                var reason = JNIEnv.NewString("no pay method");
+                JNIEnv.CallVoidMethod(callback, onPayCallback, new JValue(PAY_MSG_FAILURE_NOPAYMETHOD), new JValue(reason), new JValue(IntPtr.Zero));
+                JNIEnv.DeleteLocalRef(reason);
+            });
         }
 
         // The operator's exit dialog is shown once: while it is open, a further cmccExit shows nothing.
