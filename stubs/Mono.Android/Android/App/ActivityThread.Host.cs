@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Android.Content.PM;
 using Android.Content.Res;
 using Android.Runtime;
@@ -36,8 +37,23 @@ namespace Android.App
             Log(App.GetType().FullName + ".OnCreate");
             App.OnCreate();
             Post(() => Launch(launcher));
-            while (Activities.Count > 0 || Queue.Count > 0)
-                Queue.Take()();
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new LooperContext());
+            try
+            {
+                while (Activities.Count > 0 || Queue.Count > 0)
+                    Queue.Take()();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        // The main looper's SynchronizationContext (Xamarin.Android's SyncContext): what is posted to it runs on the main thread.
+        sealed class LooperContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) => ActivityThread.Post(() => d(state));
         }
 
         internal static void Log(string text)

@@ -119,7 +119,7 @@ namespace DrawAStickman.Core
         }
         public void Hit()
         {
-            if (DeathType != DeathType.Generic || AegisCounter > 0)
+            if (DeathType != DeathType.None || AegisCounter > 0)
             {
                 return;
             }
