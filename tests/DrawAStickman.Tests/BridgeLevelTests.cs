@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using DrawAStickman.Core;
 using DrawAStickman.Core.Json;
 using Microsoft.Xna.Framework;
@@ -11,9 +10,7 @@ namespace DrawAStickman.Tests
     // The bridge level (its exit to the ending, collectibles, the enemy, revive, armor), the pages screen and the trophy level.
     public class BridgeLevelTests
     {
-        static readonly FieldInfo LevelField = typeof(Core.StickmanGame).GetField("_levelComponent", BindingFlags.NonPublic | BindingFlags.Instance);
-
-        static LevelComponent Level(Game game) => (LevelComponent)LevelField.GetValue(game);
+        static LevelComponent Level(Game game) => StartPathTests.Level(game);
 
         static ElementComponent Element(Game game, string name) => Level(game).Elements.Concat(Level(game).UIElements).FirstOrDefault(e => e.Element.Name == name);
 

@@ -1,4 +1,3 @@
-using System.Reflection;
 using DrawAStickman.Core;
 using Xunit;
 
@@ -7,8 +6,6 @@ namespace DrawAStickman.Tests
     // The fire level played to its exit, and the map it leads to.
     public class LevelSelectTests
     {
-        static readonly FieldInfo LevelField = typeof(Core.StickmanGame).GetField("_levelComponent", BindingFlags.NonPublic | BindingFlags.Instance);
-
         [Fact]
         public void FireLevelCompletedThroughItsExitOpensThePathAndStartLoadsTheMap()
         {
@@ -23,7 +20,7 @@ namespace DrawAStickman.Tests
                         break;
                     case "firelevel":
                         // he stands in the exit, past the gate
-                        var stickman = ((LevelComponent)LevelField.GetValue(game)).Stickman;
+                        var stickman = StartPathTests.Level(game).Stickman;
                         if (stickman != null && stickman.Completed && !data.GameData.LevelsCompleted.Contains("firelevel"))
                             stickman.X = 1080 * Screen.Scale;
                         else if (data.GameData.LevelsCompleted.Contains("firelevel"))

@@ -13,7 +13,6 @@ namespace DrawAStickman.Tests
     // The pause screen in a level and the title's settings, through the program as it runs (StartPathTests.Run), from a fresh save.
     public class PauseTests
     {
-        static readonly FieldInfo LevelField = typeof(Core.StickmanGame).GetField("_levelComponent", BindingFlags.NonPublic | BindingFlags.Instance);
 
         [Fact]
         public void BackInALevelPausesItContinueResumesAndBackPausesAgain()
@@ -99,7 +98,7 @@ namespace DrawAStickman.Tests
 
         static ElementComponent UI(Droid.StickmanGame game, string name)
         {
-            return ((LevelComponent)LevelField.GetValue(game)).UIElements.First(e => e.Element.Name == name);
+            return StartPathTests.Level(game).UIElements.First(e => e.Element.Name == name);
         }
 
         // A tap on the button of the element's current state whose click is named `click`: the message SpriteComponent.OnClicked sends.

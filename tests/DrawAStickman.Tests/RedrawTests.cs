@@ -13,9 +13,7 @@ namespace DrawAStickman.Tests
     // Redrawing the stickman (redraw_level) and the drawing store, through the program as the host runs it.
     public class RedrawTests
     {
-        static readonly FieldInfo LevelField = typeof(Core.StickmanGame).GetField("_levelComponent", BindingFlags.NonPublic | BindingFlags.Instance);
         static readonly FieldInfo StoreField = typeof(LevelComponent).GetField("_drawingStore", BindingFlags.NonPublic | BindingFlags.Instance);
-        static readonly MethodInfo OnClicked = typeof(SpriteComponent).GetMethod("OnClicked", BindingFlags.NonPublic | BindingFlags.Instance);
 
         [Fact]
         public void AStickmanDrawnInRedrawLevelIsSavedAndThePreviousLevelLoads()
@@ -25,7 +23,7 @@ namespace DrawAStickman.Tests
             int savedLines = 0, shownLines = 0;
             Assert.Equal("firelevel", Run((game, level) =>
             {
-                var levelComponent = (LevelComponent)LevelField.GetValue(game);
+                var levelComponent = StartPathTests.Level(game);
                 if (step == 0 && level != "firelevel")
                     Publish(game, "level", "firelevel");
                 else if (step == 0)
@@ -78,13 +76,8 @@ namespace DrawAStickman.Tests
         // Taps the shown button of the level's UI or drawing store whose click publishes `name`; false while none shows.
         static bool Tap(Game game, string name)
         {
-            var level = (LevelComponent)LevelField.GetValue(game);
-            var button = level.UIElements.Append((ElementComponent)StoreField.GetValue(level))
-                .SelectMany(e => e?.StateComponent?.Sprites ?? new List<SpriteComponent>())
-                .FirstOrDefault(s => s.Sprite.ClickState?.Name == name);
-            if (button != null)
-                OnClicked.Invoke(button, null);
-            return button != null;
+            var level = StartPathTests.Level(game);
+            return level.UIElements.Append((ElementComponent)StoreField.GetValue(level)).Any(e => StartPathTests.Tap(e, name));
         }
     }
 }

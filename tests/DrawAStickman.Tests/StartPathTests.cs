@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using DrawAStickman.Core;
@@ -17,6 +18,7 @@ namespace DrawAStickman.Tests
         static readonly FieldInfo GameField = typeof(MainActivity).GetField("_game", BindingFlags.NonPublic | BindingFlags.Instance);
         static readonly FieldInfo ContextsField = typeof(Microsoft.Xna.Framework.Graphics.GraphicsDevice).GetField("_disposeContexts", BindingFlags.NonPublic | BindingFlags.Static);
         static readonly FieldInfo LevelField = typeof(Core.StickmanGame).GetField("_levelComponent", BindingFlags.NonPublic | BindingFlags.Instance);
+        static readonly MethodInfo OnClicked = typeof(SpriteComponent).GetMethod("OnClicked", BindingFlags.NonPublic | BindingFlags.Instance);
 
         [Fact]
         public void AFreshSaveLoadsTheIntro()
@@ -56,6 +58,18 @@ namespace DrawAStickman.Tests
             }));
         }
 
+        // The level on screen.
+        internal static LevelComponent Level(Game game) => (LevelComponent)LevelField.GetValue(game);
+
+        // Taps the button of the element's current state whose click publishes `name`; false while none shows.
+        internal static bool Tap(ElementComponent element, string name)
+        {
+            var button = element?.StateComponent?.Sprites.FirstOrDefault(s => s.Sprite.ClickState?.Name == name);
+            if (button != null)
+                OnClicked.Invoke(button, null);
+            return button != null;
+        }
+
         internal static void Publish(Game game, string type, string name)
         {
             game.Services.GetService<IMessengerHub>().Publish(type, new GlobalMessage(game, new GlobalEvent { Type = type, Name = name }));
@@ -92,7 +106,7 @@ namespace DrawAStickman.Tests
                     main.RunOnUiThread(() =>
                     {
                         var game = (Droid.StickmanGame)GameField.GetValue(main);
-                        last = ((LevelComponent)LevelField.GetValue(game))?.LevelName;
+                        last = Level(game)?.LevelName;
                         if (!done && ((last != null && step(game, last)) || DateTime.Now > end))
                         {
                             done = true;

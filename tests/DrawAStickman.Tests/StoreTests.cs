@@ -13,13 +13,11 @@ namespace DrawAStickman.Tests
     public class StoreTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-        static readonly FieldInfo LevelField = typeof(Core.StickmanGame).GetField("_levelComponent", Private);
         static readonly FieldInfo PowerUpStoreField = typeof(Core.StickmanGame).GetField("_powerUpStore", Private);
         static readonly FieldInfo DiamondStoreField = typeof(Core.StickmanGame).GetField("_diamondStore", Private);
         static readonly FieldInfo ConfirmField = typeof(Core.StickmanGame).GetField("_powerUpConfirm", Private);
         static readonly FieldInfo HintMenuField = typeof(LevelComponent).GetField("_hintMenu", Private);
         static readonly FieldInfo ItemsField = typeof(CarouselGroup).GetField("_carouselItems", Private);
-        static readonly MethodInfo OnClicked = typeof(SpriteComponent).GetMethod("OnClicked", Private);
 
         // Goes to firelevel (setup runs first, on the intro), then runs the steps in turn, each until it returns true.
         static void Play(Action<GameDataManager> setup, params Func<Droid.StickmanGame, GameDataManager, bool>[] steps)
@@ -43,17 +41,9 @@ namespace DrawAStickman.Tests
             Assert.True(step > steps.Length, "stopped at step " + step);
         }
 
-        // Taps the button of the element's current state whose click publishes `name`.
-        static bool Tap(ElementComponent element, string name)
-        {
-            var button = element.StateComponent?.Sprites.FirstOrDefault(s => s.Sprite.ClickState?.Name == name);
-            if (button != null)
-                OnClicked.Invoke(button, null);
-            return button != null;
-        }
 
-        static ElementComponent Store(Droid.StickmanGame game) => ((LevelComponent)LevelField.GetValue(game)).UIElements.First(e => e.Element.Name == "ui_store");
-        static HintMenuComponent HintMenu(Droid.StickmanGame game) => (HintMenuComponent)HintMenuField.GetValue(LevelField.GetValue(game));
+        static ElementComponent Store(Droid.StickmanGame game) => StartPathTests.Level(game).UIElements.First(e => e.Element.Name == "ui_store");
+        static HintMenuComponent HintMenu(Droid.StickmanGame game) => (HintMenuComponent)HintMenuField.GetValue(StartPathTests.Level(game));
         static ElementComponent Item(Droid.StickmanGame game, FieldInfo store, string name) =>
             ((List<ElementComponent>)ItemsField.GetValue(store.GetValue(game))).First(e => e.Element.Name == name);
 
@@ -62,8 +52,8 @@ namespace DrawAStickman.Tests
         {
             int diamonds = -1, armor = -1;
             Play(data => data.AddDiamonds(100),
-                (game, data) => Tap(Store(game), "showpowerups"),
-                (game, data) => data.PowerUpStoreVisible && Tap(Item(game, PowerUpStoreField, "armor"), "buythis"),
+                (game, data) => StartPathTests.Tap(Store(game), "showpowerups"),
+                (game, data) => data.PowerUpStoreVisible && StartPathTests.Tap(Item(game, PowerUpStoreField, "armor"), "buythis"),
                 (game, data) =>
                 {
                     var confirm = (ElementComponent)ConfirmField.GetValue(game);
@@ -71,7 +61,7 @@ namespace DrawAStickman.Tests
                         return false;
                     diamonds = data.GameData.Diamonds;
                     armor = data.PowerUpsOwned[PowerUp.Armor];
-                    return Tap(confirm, "hide");
+                    return StartPathTests.Tap(confirm, "hide");
                 },
                 (game, data) => ((ElementComponent)ConfirmField.GetValue(game)).IsState("hide"));
             Assert.Equal(0, diamonds);
@@ -88,9 +78,9 @@ namespace DrawAStickman.Tests
                     data.GameData.Tutorial1Complete = true;
                     data.AddDiamonds(100);
                 },
-                (game, data) => Tap(HintMenu(game), "hinticonpressed"),
-                (game, data) => HintMenu(game).IsState("showhintbook") && HintMenu(game).InUse && Tap(HintMenu(game), "right"),
-                (game, data) => HintMenu(game).IsState("right") && Tap(HintMenu(game), "hintbookclose"),
+                (game, data) => StartPathTests.Tap(HintMenu(game), "hinticonpressed"),
+                (game, data) => HintMenu(game).IsState("showhintbook") && HintMenu(game).InUse && StartPathTests.Tap(HintMenu(game), "right"),
+                (game, data) => HintMenu(game).IsState("right") && StartPathTests.Tap(HintMenu(game), "hintbookclose"),
                 (game, data) =>
                 {
                     closed = HintMenu(game).InUse + " " + data.GameData.Diamonds;
@@ -111,7 +101,7 @@ namespace DrawAStickman.Tests
                     StartPathTests.Publish(game, "state", "hintmenu");
                     return true;
                 },
-                (game, data) => HintMenu(game).IsState("hintmenu") && Tap(HintMenu(game), "buyhint"),
+                (game, data) => HintMenu(game).IsState("hintmenu") && StartPathTests.Tap(HintMenu(game), "buyhint"),
                 (game, data) =>
                 {
                     diamonds = data.GameData.Diamonds;
@@ -128,8 +118,8 @@ namespace DrawAStickman.Tests
             bool spinning = false, storeOpen = false;
             var diamonds = -1;
             Play(data => { },
-                (game, data) => Tap(Store(game), "showpurchases"),
-                (game, data) => data.DiamondStoreVisible && Tap(Item(game, DiamondStoreField, "diamonds1"), "buythis") && (spinning = data.Spinning),
+                (game, data) => StartPathTests.Tap(Store(game), "showpurchases"),
+                (game, data) => data.DiamondStoreVisible && StartPathTests.Tap(Item(game, DiamondStoreField, "diamonds1"), "buythis") && (spinning = data.Spinning),
                 (game, data) =>
                 {
                     diamonds = data.GameData.Diamonds;
@@ -147,10 +137,10 @@ namespace DrawAStickman.Tests
         {
             var diamonds = -1;
             Play(data => { },
-                (game, data) => Tap(Store(game), "showpurchases"),
+                (game, data) => StartPathTests.Tap(Store(game), "showpurchases"),
                 (game, data) =>
                 {
-                    if (!data.DiamondStoreVisible || !Tap(Item(game, DiamondStoreField, "diamonds1"), "buythis"))
+                    if (!data.DiamondStoreVisible || !StartPathTests.Tap(Item(game, DiamondStoreField, "diamonds1"), "buythis"))
                         return false;
                     ((AndroidPurchaseService)game.Services.GetService<PurchaseService>()).OnPayCallback(0, null, null);
                     return true;
