@@ -113,6 +113,71 @@ namespace DrawAStickman.Tests
         }
 
         [Fact]
+        public void WithNoRevivesLeftReviveOffersOneForDiamondsAndBuyingItRevivesHim()
+        {
+            GameDataManager data = null;
+            PlayerComponent stickman = null;
+            var huds = new List<string>();
+            Play("bridgelevel", (game, level) =>
+            {
+                data = game.Services.GetService<GameDataManager>();
+                stickman = Level(game).Stickman;
+                var hud = Element(game, "gamescreen");
+                if (level != "bridgelevel" || hud?.CurrentState == null)
+                    return false;
+                if (huds.Count == 0 && stickman.Completed)
+                {
+                    data.PowerUpsOwned[PowerUp.Revive] = 0;
+                    data.GameData.Diamonds = 100;
+                    Stand(Element(game, "enemy"), 220, 400);
+                }
+                if (hud.CurrentState.Name != huds.LastOrDefault() && hud.CurrentState.Name != "gameoverescape")
+                    huds.Add(hud.CurrentState.Name);
+                if (huds.LastOrDefault() == "gameover")
+                {
+                    Stand(Element(game, "enemy"), 1000, 500);
+                    StartPathTests.Tap(hud, "userevive");
+                }
+                else if (huds.LastOrDefault() == "reviveinfogameover")
+                    StartPathTests.Tap(hud, "buyrevive");
+                return huds.Count > 3;
+            });
+            Assert.Equal(new[] { "level2tutorial1", "gameover", "reviveinfogameover", "default" }, huds);
+            Assert.True(stickman.Enabled && !stickman.Dead);
+            Assert.Equal(0, data.GameData.Diamonds);
+            Assert.Equal(0, data.PowerUpsOwned[PowerUp.Revive]);
+        }
+
+        [Fact]
+        public void TheTenLettersOfThePhraseCollectedInOneRunEarnBeCreativeAndNineDoNot()
+        {
+            GameDataManager data = null;
+            var afterNine = new List<object>();
+            string cloud = null;
+            Play("bridgelevel", (game, level) =>
+            {
+                data = game.Services.GetService<GameDataManager>();
+                var stickman = Level(game).Stickman;
+                var next = System.Array.IndexOf(data.PuzzlePhrase, false);
+                if (level != "bridgelevel" || stickman?.Completed != true)
+                    return false;
+                Stand(Element(game, "enemy"), 3000, 3000);
+                if (next == 9 && afterNine.Count == 0)
+                    afterNine.AddRange(new object[] { data.Achievements.BeCreative.IsEarned, Element(game, "cloud").CurrentState.Name });
+                if (next >= 0)
+                {
+                    var letter = Element(game, next.ToString());
+                    Stand(stickman, letter.X / Screen.Scale + 30, 600);
+                }
+                cloud = Element(game, "cloud").CurrentState.Name;
+                return next < 0 && cloud == "finaldown";
+            });
+            Assert.Equal(new object[] { false, "down" }, afterNine);
+            Assert.Equal("finaldown", cloud);
+            Assert.True(data.Achievements.BeCreative.IsEarned);
+        }
+
+        [Fact]
         public void WornArmorTakesTheEnemysHitsInsteadOfTheStickman()
         {
             PlayerComponent stickman = null;
