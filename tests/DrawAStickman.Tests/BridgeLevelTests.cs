@@ -12,7 +12,7 @@ namespace DrawAStickman.Tests
     {
         static LevelComponent Level(Game game) => StartPathTests.Level(game);
 
-        static ElementComponent Element(Game game, string name) => Level(game).Elements.Concat(Level(game).UIElements).FirstOrDefault(e => e.Element.Name == name);
+        internal static ElementComponent Element(Game game, string name) => Level(game).Elements.Concat(Level(game).UIElements).FirstOrDefault(e => e.Element.Name == name);
 
         // Puts the stickman's feet (or an element's top left) at a point of the 1280x768 level space.
         static void Stand(BaseDrawableGameComponent thing, float x, float y)
@@ -23,7 +23,7 @@ namespace DrawAStickman.Tests
         }
 
         // Runs the program into level (from the intro, with a stickman drawn); then step sees the game until it says done.
-        static string Play(string level, System.Func<Droid.StickmanGame, string, bool> step)
+        internal static string Play(string level, System.Func<Droid.StickmanGame, string, bool> step)
         {
             return StartPathTests.Run((game, name) =>
             {
