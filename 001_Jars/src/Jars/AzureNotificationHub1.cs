@@ -42,10 +42,10 @@ namespace WindowsAzure.Messaging {
 			get {
 				if (id_getStatusCode == IntPtr.Zero)
 					id_getStatusCode = JNIEnv.GetMethodID (class_ref, "getStatusCode", "()I");
-				if (GetType () == base.ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.CallIntMethod  (Handle, id_getStatusCode);
 				else
-					return JNIEnv.CallNonvirtualIntMethod  (Handle, base.ThresholdClass, id_getStatusCode);
+					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, id_getStatusCode);
 			}
 		}
 
