@@ -216,7 +216,7 @@ namespace DrawAStickman.Core
 					tempRect.Y += (int)Y;
 					if (tempRect.Intersects(message.Bounds))
 					{
-						Implode();
+						StartDeath(DeathType.Generic, Implode);
 						break;
 					}
 				}
@@ -518,7 +518,7 @@ namespace DrawAStickman.Core
 		{
 			if (Drawing.StartWidth != null || Drawing.StartHeight != null)
 			{
-				Scale(new Rectangle(0, 0, (int)Drawing.StartWidth.Value, (int)Drawing.StartHeight.Value));
+				Scale(new Rectangle(0, 0, (int)(Drawing.StartWidth ?? Width), (int)(Drawing.StartHeight ?? Height)));
 			}
 			if (Drawing.StartX != null)
 			{
