@@ -13,11 +13,13 @@ namespace DrawAStickman.Core
 		/// <summary>
 		/// The stickman leg positions as an array
 		/// </summary>
+		[DataMember]
 		public List<List<Vector2>> Nodes;
 
 		/// <summary>
 		/// The stickman leg colors as an array
 		/// </summary>
+		[DataMember]
 		public List<Color> Colors;
 	}
 }
