@@ -321,6 +321,7 @@ namespace DrawAStickman.Core
         {
             _fileService.Delete(AchievementsSaveFile);
             Achievements = new AchievementData();
+            Achievements.Initialize();
             return true;
         }
 
