@@ -518,6 +518,7 @@ namespace DrawAStickman.Core
         {
             List<Rectangle> rectangles = new List<Rectangle>();
             List<Rectangle> lines = new List<Rectangle>();
+            List<List<Vector2>> lineNodes = new List<List<Vector2>>();
             List<List<List<Vector2>>> separated = new List<List<List<Vector2>>>();
 
             foreach (List<Vector2> line in nodes)
@@ -526,6 +527,7 @@ namespace DrawAStickman.Core
                 if (rec != Rectangle.Empty)
                 {
                     lines.Add(rec);
+                    lineNodes.Add(line);
                     rectangles.Add(rec);
                 }
             }
@@ -535,7 +537,7 @@ namespace DrawAStickman.Core
                 for (int i = 0; i < lines.Count; i++)
                 {
                     separated.Add(new List<List<Vector2>>());
-                    separated[i].Add(nodes[i]);
+                    separated[i].Add(lineNodes[i]);
                 }
                 return separated;
             }
@@ -556,7 +558,7 @@ namespace DrawAStickman.Core
                 {
                     if (parentBounds.Intersects(lines[i]))
                     {
-                        separated[j].Add(nodes[i]);
+                        separated[j].Add(lineNodes[i]);
                     }
                 }
             }
@@ -581,7 +583,7 @@ namespace DrawAStickman.Core
 
             if (orientation == Orientation.Horizontal)
             {
-                half = bounds.Height / 2;
+                half = bounds.Y + bounds.Height / 2;
                 foreach (List<Vector2> line in nodes)
                 {
                     if (line.Count > 1)
@@ -622,7 +624,7 @@ namespace DrawAStickman.Core
             }
             else
             {
-                half = bounds.Width / 2;
+                half = bounds.X + bounds.Width / 2;
                 foreach (List<Vector2> line in nodes)
                 {
                     if (line.Count > 1)
