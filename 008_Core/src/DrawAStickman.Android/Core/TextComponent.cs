@@ -197,17 +197,20 @@ namespace DrawAStickman.Core
                 {
                     _size *= Element.ScaleX.Value * _scaleMod;
                 }
+                else
+                {
+                    _size *= _scaleMod;
+                }
             }
 		}
 
 		public override void Update(GameTime gameTime)
 		{
-			// Changes the text position depending on whether the element contains the optional "ScaleX" value
+			// Changes the text position using the measured size, which includes the optional "ScaleX" value
 			base.Update(gameTime);
 
 			if (Element != null)
             {
-				if (Element.ScaleX.HasValue || _scaleMod != 1f)
 				{
 					if (Sprite != null && Sprite.TextAlignment.HasValue)
 					{
