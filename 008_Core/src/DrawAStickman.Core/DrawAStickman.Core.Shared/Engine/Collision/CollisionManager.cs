@@ -342,10 +342,12 @@ namespace DrawAStickman.Core
                     if (overlapWeight < -500)
                     {
                         object1.X -= overlap;
+                        object1.UpdateCollisionBounds();
                     }
                     else if (overlapWeight > 500)
                     {
                         object2.X += overlap;
+                        object2.UpdateCollisionBounds();
                     }
                     else
                     {
@@ -423,10 +425,12 @@ namespace DrawAStickman.Core
                     if (overlapWeight < -500)
                     {
                         object1.Y -= overlap;
+                        object1.UpdateCollisionBounds();
                     }
                     else if (overlapWeight > 500)
                     {
                         object2.Y += overlap;
+                        object2.UpdateCollisionBounds();
                     }
                     else
                     {
