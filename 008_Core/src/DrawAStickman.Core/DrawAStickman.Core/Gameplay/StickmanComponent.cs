@@ -337,9 +337,9 @@ namespace DrawAStickman.Core
 
 			if (GameDataManager != null && GameDataManager.CurrentLevel == "levelselect")
 			{
-    			MaxVelocity /= 0.5f;
-				MinimumVelocity /= 0.5f;
-				Acceleration /= 0.5f;
+    			MaxVelocity *= 0.5f;
+				MinimumVelocity *= 0.5f;
+				Acceleration *= 0.5f;
 				_counter.Speed *= 0.5f;
 			}
 		}
