@@ -67,6 +67,12 @@ namespace DrawAStickman.Core.Json
 				TextColor = this.TextColor,
 				TextAlignment = this.TextAlignment,
 				MaxFrame = this.MaxFrame,
+				MouseDownClick = this.MouseDownClick,
+				EnglishOnly = this.EnglishOnly,
+				ChineseOnly = this.ChineseOnly,
+				ForeignOnly = this.ForeignOnly,
+				HasCulture = this.HasCulture,
+				Tintable = this.Tintable,
 
 				// Do not deep clone. these are read-only.
 				Frames = this.Frames
