@@ -33,6 +33,7 @@ namespace DrawAStickman.Core.Json
 				State = this.State,
 				Frames = this.Frames,
 				Callback = this.Callback,
+				MaxFrame = this.MaxFrame,
 				Parameters = this.Parameters
 			};
 
