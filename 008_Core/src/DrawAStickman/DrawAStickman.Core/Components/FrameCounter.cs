@@ -248,7 +248,7 @@ namespace DrawAStickman.Core
                     {
                         _messenger.Publish(globalEvent.Type, new GlobalMessage(this, globalEvent, Element));
                     }
-                    else
+                    else if (Drawing == null)
                     {
                         _messenger.Publish(globalEvent.Type, new GlobalMessage(this, globalEvent));
                     }
