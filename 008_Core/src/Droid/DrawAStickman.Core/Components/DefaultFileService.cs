@@ -48,7 +48,7 @@ namespace DrawAStickman.Core
             if (!Directory.Exists(_saveDirectory))
                 Directory.CreateDirectory(_saveDirectory);
 
-			_messenger = game.Services.GetService<IMessengerHub>();
+			_messenger = game != null ? game.Services.GetService<IMessengerHub>() : null;
 
             _crypto = DES.Create();
             _crypto.Key = Encoding.ASCII.GetBytes("KEY_HERE");
