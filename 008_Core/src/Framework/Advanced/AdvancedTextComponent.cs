@@ -827,7 +827,7 @@ namespace DrawAStickman.Core
 			//Apply the position to the renderPosition
 			//**
 			_location.X = _boxPosition.X + _boxOrigin.X * (1 - _scaleX * factor);
-			_location.Y = _boxPosition.Y + _boxOrigin.Y * (1 - _scaleY);
+			_location.Y = _boxPosition.Y + _boxOrigin.Y * (1 - _scaleY * factor);
 
 			//**
 			//Calculate the bounds
@@ -856,7 +856,7 @@ namespace DrawAStickman.Core
 				rotSin = Math.Sin(_rotate);
 			}
 
-			for (int i = 0; i < _lines.Count; i++)
+			for (int i = 0; _lines != null && i < _lines.Count; i++)
 			{
 				var linePosition = Vector2.Zero;
 				linePosition.Y += _lineHeight * i;
