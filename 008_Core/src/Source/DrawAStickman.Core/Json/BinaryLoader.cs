@@ -52,7 +52,9 @@ namespace DrawAStickman.Core.Json
 			for (int i = reader.ReadInt32(); i > 0; i--)
 				drawing.States.Add(ReadDrawingState(reader));
 
-			_drawingCache[drawing.JSONFile] = drawing;
+			var cachedDrawing = new Drawing();
+			drawing.CopyTo(cachedDrawing);
+			_drawingCache[drawing.JSONFile] = cachedDrawing;
 		}
 
 		public void WriteDrawing(BinaryWriter writer, Drawing drawing)
@@ -111,7 +113,7 @@ namespace DrawAStickman.Core.Json
 			writer.Write(state.LoopCount);
 			writer.Write(state.LoopIndex);
 			writer.Write(state.LoopTo);
-			writer.Write(state.PencilImage);
+			writer.Write(state.PencilImage ?? string.Empty);
 
 			writer.Write(state.Frames.Count);
 			foreach (var frame in state.Frames.Values)
@@ -165,7 +167,9 @@ namespace DrawAStickman.Core.Json
 			for (int i = reader.ReadInt32(); i > 0; i--)
 				element.States.Add(ReadElementState(reader));
 
-			_elementCache[element.JSONFile] = element;
+			var cachedElement = new Element();
+			element.CopyTo(cachedElement);
+			_elementCache[element.JSONFile] = cachedElement;
 		}
 
 		public void WriteElement(BinaryWriter writer, Element element)
@@ -745,8 +749,8 @@ namespace DrawAStickman.Core.Json
 		{
 			writer.Write(element.Name);
 			writer.Write(Path.GetFileNameWithoutExtension(element.JSONFile ?? string.Empty));
-			writer.Write(element.Type);
-			writer.Write(element.StartState);
+			writer.Write(element.Type ?? string.Empty);
+			writer.Write(element.StartState ?? string.Empty);
 			writer.Write(element.Rotate);
 			writer.Write(element.X.HasValue ? (short)(float)element.X : (short?) null);
 			writer.Write(element.Y.HasValue ? (short)(float)element.Y : (short?) null);
