@@ -65,6 +65,11 @@ namespace DrawAStickman.Core.Json
       drawing.HasFeet = HasFeet;
       drawing.Moves = Moves;
       drawing.SplitDrawing = SplitDrawing;
+      drawing.InitialRotate = InitialRotate;
+      drawing.LoopCount = LoopCount;
+      drawing.LoopIndex = LoopIndex;
+      drawing.LoopTo = LoopTo;
+      drawing.DoNotCull = DoNotCull;
       drawing.States = States;
     }
 
