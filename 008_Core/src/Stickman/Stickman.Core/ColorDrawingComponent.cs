@@ -44,7 +44,7 @@ namespace DrawAStickman.Core
 
             base.LoadContent();
 
-            if (Drawing.LoadFrom != null)
+            if (Drawing != null && Drawing.LoadFrom != null)
             {
                 if (GameDataManager.StickmanColors != null && Drawing.LoadFrom == TypeStickman)
                 {
