@@ -220,6 +220,7 @@ namespace DrawAStickman.Core
             {
                 song.Dispose();
                 _musicCache.Remove(assetName);
+                _game.Content.Unload(assetName);
             }
         }
 
