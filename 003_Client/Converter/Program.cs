@@ -42,11 +42,6 @@ namespace DrawAStickman.Converter
 					case "levels":
 						var level = JsonConvert.DeserializeObject<Level>(json);
 						level.Name ??= name;
-						// BinaryWriter takes no null string: Type and StartState of a placed element default to empty.
-						foreach (var element in level.Elements)
-							Placed(element);
-						foreach (var element in level.UIElements)
-							Placed(element);
 						write = writer => loader.WriteLevel(writer, level);
 						data = level;
 						break;
@@ -59,8 +54,6 @@ namespace DrawAStickman.Converter
 					case "drawings":
 						var drawing = JsonConvert.DeserializeObject<Drawing>(json);
 						drawing.JSONFile = name;
-						foreach (var state in drawing.States)
-							state.PencilImage ??= string.Empty;
 						write = writer => loader.WriteDrawing(writer, drawing);
 						data = drawing;
 						break;
@@ -114,12 +107,6 @@ namespace DrawAStickman.Converter
 				foreach (var field in node.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
 					KeyIndexes(field.GetValue(node), seen);
 			}
-		}
-
-		static void Placed(Element element)
-		{
-			element.Type ??= string.Empty;
-			element.StartState ??= string.Empty;
 		}
 	}
 }
