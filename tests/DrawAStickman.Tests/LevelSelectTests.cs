@@ -10,6 +10,7 @@ namespace DrawAStickman.Tests
         public void FireLevelCompletedThroughItsExitOpensThePathAndStartLoadsTheMap()
         {
             GameDataManager data = null;
+            float levelPace = 0, mapPace = 0;
             var last = StartPathTests.Run((game, level) =>
             {
                 data = game.Services.GetService<GameDataManager>();
@@ -22,20 +23,30 @@ namespace DrawAStickman.Tests
                         // he stands in the exit, past the gate
                         var stickman = StartPathTests.Level(game).Stickman;
                         if (stickman != null && stickman.Completed && !data.GameData.LevelsCompleted.Contains("firelevel"))
+                        {
+                            levelPace = stickman.MaxVelocity / stickman.Width;
                             stickman.X = 1080 * Screen.Scale;
+                        }
                         else if (data.GameData.LevelsCompleted.Contains("firelevel"))
                             StartPathTests.Publish(game, "level", "titlescreen");
                         break;
                     case "titlescreen":
                         StartPathTests.Publish(game, "level", "startlevel");
                         break;
+                    case "levelselect":
+                        var walker = StartPathTests.Level(game).Stickman;
+                        if (walker != null && walker.Completed)
+                            mapPace = walker.MaxVelocity / walker.Width;
+                        break;
                 }
-                return level == "levelselect";
+                return mapPace > 0;
             });
             Assert.Equal("levelselect", last);
             Assert.Contains("firelevel", data.GameData.LevelsCompleted);
             Assert.True(data.LevelArrowStates.ContainsKey("firelevel>bridgelevel"));
             Assert.True(data.Achievements.FriendOfFrith.IsEarned);
+            // on the map he walks at half the pace, for his size, that he walks at in a level
+            Assert.Equal(levelPace / 2, mapPace, 3);
         }
     }
 }
