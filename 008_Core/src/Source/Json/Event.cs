@@ -20,6 +20,7 @@ namespace DrawAStickman.Core.Json
       var evt = new Event
         {
           Type = Type,          
+          MaxFrame = MaxFrame,
           Frames = Frames
         };
       return evt;
