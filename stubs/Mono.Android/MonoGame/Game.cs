@@ -8,7 +8,7 @@ namespace Microsoft.Xna.Framework
         extension(Game)
         {
             /// <summary>The activity the game runs in (MonoGame for Android: Game.Activity). A desktop start
-            /// (006's Program: new StickmanGame(), no Android) gets a plain activity of the stand-in.</summary>
+            /// (the Steam start's Program: new StickmanGame(), no Android) gets a plain activity of the stand-in.</summary>
             public static AndroidGameActivity Activity
             {
                 get => _activity ??= new AndroidGameActivity();
