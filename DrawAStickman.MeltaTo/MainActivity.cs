@@ -162,31 +162,31 @@ namespace DrawAStickman.Droid
 
         void OnAnalyticsMessage(GlobalMessage message)
         {
-            var label = "Diamonds Spent";
+            var category = "Diamonds Spent";
             try
             {
                 switch (message.Event.Name)
                 {
                     case "armor5purchased":
-                        _analyticTracker.TrackEvent(label, "Armor 5", "Purchased", new Java.Lang.Long(1));
+                        _analyticTracker.TrackEvent(category, "Armor 5", "Purchased", new Java.Lang.Long(1));
                         break;
                     case "armorpurchased":
-                        _analyticTracker.TrackEvent(label, "Armor 1", "Purchased", new Java.Lang.Long(1));
+                        _analyticTracker.TrackEvent(category, "Armor 1", "Purchased", new Java.Lang.Long(1));
                         break;
                     case "revive5purchased":
-                        _analyticTracker.TrackEvent(label, "Revive 5", "Purchased", new Java.Lang.Long(1));
+                        _analyticTracker.TrackEvent(category, "Revive 5", "Purchased", new Java.Lang.Long(1));
                         break;
                     case "revivepurchased":
-                        _analyticTracker.TrackEvent(label, "Revive 1", "Purchased", new Java.Lang.Long(1));
+                        _analyticTracker.TrackEvent(category, "Revive 1", "Purchased", new Java.Lang.Long(1));
                         break;
                     case "colorspurchased":
-                        _analyticTracker.TrackEvent(label, "Colors Unlocked", "Purchased", new Java.Lang.Long(1));
+                        _analyticTracker.TrackEvent(category, "Colors Unlocked", "Purchased", new Java.Lang.Long(1));
                         break;
                     case "hintpurchased":
-                        _analyticTracker.TrackEvent(label, "Hint", "Purchased", new Java.Lang.Long(1));
+                        _analyticTracker.TrackEvent(category, "Hint", "Purchased", new Java.Lang.Long(1));
                         break;
                     case "drawlessonpurchased":
-                        _analyticTracker.TrackEvent(label, "Drawing Lesson", "Purchased", new Java.Lang.Long(1));
+                        _analyticTracker.TrackEvent(category, "Drawing Lesson", "Purchased", new Java.Lang.Long(1));
                         break;
                     case "reviveused":
                         _analyticTracker.TrackEvent("Power Up Used", "Revive", "Used", new Java.Lang.Long(1));

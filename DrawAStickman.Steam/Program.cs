@@ -26,8 +26,8 @@ namespace DrawAStickman.Steam
             {
 				string[] explosions = new string[] { "Something exploded!", "We blew it!", "Someone set up us the bomb!", "Our game broke!", "The game crashed! Personally, I blame Peltalor." };
 				var rand = new Random();
-				var explostionIndex = rand.Next(0, explosions.Length);
-				var selected = explosions[explostionIndex];
+				var explosionIndex = rand.Next(0, explosions.Length);
+				var selected = explosions[explosionIndex];
 				var message = "Oh no! " + selected + " :( \nIf asked for crash info, give this to someone who knows what they're doing:\n\nPress CTRL+C to copy exception details to clipboard\n-------------------------------------------\n\n";
 
 				MessageBox.Show(message + e.ToString(), "Draw a Stickman: EPIC - Crash Report", MessageBoxButtons.OK);

@@ -201,8 +201,8 @@ namespace DrawAStickman.Droid
 		{
 			try
 			{
-				var data1 = "Level Completed";
-				_analyticTracker.TrackEvent(data1, message.Event.Name, "Completed", new Java.Lang.Long(1L));
+				var category = "Level Completed";
+				_analyticTracker.TrackEvent(category, message.Event.Name, "Completed", new Java.Lang.Long(1L));
 			}
 			catch (Exception ex)
 			{
@@ -214,8 +214,8 @@ namespace DrawAStickman.Droid
 		{
 			try
 			{
-				var data1 = "Level Unlocked";
-				_analyticTracker.TrackEvent(data1, message.Event.Name, "Unlocked", new Java.Lang.Long(1L));
+				var category = "Level Unlocked";
+				_analyticTracker.TrackEvent(category, message.Event.Name, "Unlocked", new Java.Lang.Long(1L));
 			}
 			catch (Exception ex)
 			{
@@ -227,8 +227,8 @@ namespace DrawAStickman.Droid
 		{
 			try
 			{
-				var data1 = "Level Loaded";
-				_analyticTracker.TrackEvent(data1, message.Event.Name, "Loaded", new Java.Lang.Long(1L));
+				var category = "Level Loaded";
+				_analyticTracker.TrackEvent(category, message.Event.Name, "Loaded", new Java.Lang.Long(1L));
 			}
 			catch (Exception ex)
 			{
@@ -240,8 +240,8 @@ namespace DrawAStickman.Droid
 		{
 			try
 			{
-				var data1 = "Stickman Death";
-				_analyticTracker.TrackEvent(data1, message.Event.Name, _gameDataManager.CurrentLevel, new Java.Lang.Long(1L));
+				var category = "Stickman Death";
+				_analyticTracker.TrackEvent(category, message.Event.Name, _gameDataManager.CurrentLevel, new Java.Lang.Long(1L));
 			}
 			catch (Exception ex)
 			{
