@@ -60,14 +60,14 @@ namespace DrawAStickman.Core
         {
             var httpClient = new HttpClient();
             string json = JsonConvert.SerializeObject(request, _settings);
-            string url = Encrypt(json);
+            string message = Encrypt(json);
 
-            string result = await httpClient.GetStringAsync(BaseUrl + request.Url + "?message=" + url);
+            string result = await httpClient.GetStringAsync(BaseUrl + request.Url + "?message=" + message);
             string output = Decrypt(result);
 
-            var task = JsonConvert.DeserializeObject<Response>(output, _settings);
+            var response = JsonConvert.DeserializeObject<Response>(output, _settings);
 
-            return task;
+            return response;
         }
 
         internal string Encrypt(string text)

@@ -52,13 +52,13 @@ namespace DrawAStickman.Core
 
             _crypto = DES.Create();
             _crypto.Key = Encoding.ASCII.GetBytes("KEY_HERE");
-            var alg = Build.Serial ?? String.Empty;
+            var iv = Build.Serial ?? String.Empty;
             var ivLen = _crypto.BlockSize / 8;
-            if (alg.Length < ivLen)
-                alg = alg.PadRight(ivLen);
+            if (iv.Length < ivLen)
+                iv = iv.PadRight(ivLen);
             else
-                alg = alg.Substring(0, ivLen);
-            _crypto.IV = Encoding.ASCII.GetBytes(alg);
+                iv = iv.Substring(0, ivLen);
+            _crypto.IV = Encoding.ASCII.GetBytes(iv);
 		}
         
 		public void Delete(string path)

@@ -244,12 +244,12 @@ namespace DrawAStickman.Core
                 boundsSpot -= returnHeight;
             }
 
-            float leftDist = Math.Abs(rightBound - firstFoot.X);
-            float rightDist = Math.Abs(leftBound - firstFoot.X);
+            float rightDist = Math.Abs(rightBound - firstFoot.X);
+            float leftDist = Math.Abs(leftBound - firstFoot.X);
             Vector2 retVal = firstFoot;
-            if (leftDist > rightDist)
+            if (rightDist > leftDist)
             {
-                if (leftDist > maxDistFromPointAcrossSpot)
+                if (rightDist > maxDistFromPointAcrossSpot)
                 {
                     retVal.X = rightBound;
                 }
@@ -260,7 +260,7 @@ namespace DrawAStickman.Core
             }
             else
             {
-                if (rightDist > maxDistFromPointAcrossSpot)
+                if (leftDist > maxDistFromPointAcrossSpot)
                 {
                     retVal.X = leftBound;
                 }

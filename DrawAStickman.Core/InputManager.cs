@@ -41,7 +41,7 @@ namespace DrawAStickman.Core
         {
             //keep track of last input state
             var pressed = false;
-            var collection = TouchCollection.FirstOrDefault();
+            var lastTouch = TouchCollection.FirstOrDefault();
 
             TouchCollection = TouchPanel.GetState();
             var first = TouchCollection.FirstOrDefault();
@@ -49,7 +49,7 @@ namespace DrawAStickman.Core
 
             if (first.State == TouchLocationState.Released)
             {
-                touch = new Vector2(collection.Position.X.ConvertTo<int>(), collection.Position.Y.ConvertTo<int>());
+                touch = new Vector2(lastTouch.Position.X.ConvertTo<int>(), lastTouch.Position.Y.ConvertTo<int>());
             }
             else
             {

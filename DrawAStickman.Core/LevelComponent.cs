@@ -129,18 +129,18 @@ namespace DrawAStickman.Core
             {
                 if (!GameDataManager.Achievements.Hypnotist.IsEarned)
                 {
-                    var dareZombs = 0;
+                    var dazedZombies = 0;
                     foreach (var movable in MovableElements)
                     {
                         if (movable.Element.JSONFile == "spooky_zombie")
                         {
                             if (movable.CurrentState.Name == "idleright" || movable.CurrentState.Name == "idleleft")
                             {
-                                dareZombs += 1;
+                                dazedZombies += 1;
                             }
                         }
                     }
-                    if (dareZombs >= GameDataManager.ZombiesOnCurrentLevel)
+                    if (dazedZombies >= GameDataManager.ZombiesOnCurrentLevel)
                     {
                         GameDataManager.EarnAchievement(GameDataManager.Achievements.Hypnotist);
                     }

@@ -326,10 +326,10 @@ namespace DrawAStickman.Core
                             var rightPosition = message.ItemClickBounds.DestinationRight + element.Location;
                             var leftPosition = message.ItemClickBounds.DestinationLeft + element.Location;
 
-                            var rightDistance = Vector2.Distance(FootPosition.Value, leftPosition);
-                            var leftDistance = Vector2.Distance(FootPosition.Value, rightPosition);
+                            var leftDistance = Vector2.Distance(FootPosition.Value, leftPosition);
+                            var rightDistance = Vector2.Distance(FootPosition.Value, rightPosition);
 
-                            if (rightPosition == element.Location || rightDistance < leftDistance)
+                            if (rightPosition == element.Location || leftDistance < rightDistance)
                             {
                                 WalkTo = leftPosition;
                             }

@@ -55,14 +55,14 @@ namespace DrawAStickman.Core
         #region Equalaty Overrides
         public override bool Equals(object obj)
         {
-            var sensor = false;
+            var equal = false;
             
             if (obj is Sensor)
             {
-                sensor = Equals((Sensor)obj);
+                equal = Equals((Sensor)obj);
             }
 
-            return sensor;
+            return equal;
         }
 
         public bool Equals(Sensor other)

@@ -226,8 +226,8 @@ namespace DrawAStickman.Core.Json
 			count = reader.ReadInt32();
 			for (i = 0; i < count; i++)
 			{
-				var globalEvents = ReadGlobalEvent(reader);
-				state.GlobalEvents[globalEvents.Index]= globalEvents;
+				var globalEvent = ReadGlobalEvent(reader);
+				state.GlobalEvents[globalEvent.Index]= globalEvent;
 			}
 
 			count = reader.ReadInt32();
@@ -874,28 +874,28 @@ namespace DrawAStickman.Core.Json
 					sheet.File = reader.ReadString();
 
 					var count = reader.ReadInt32();
-					Rectangle spriteSourceSize = new Rectangle(); // for re-use
-					Rectangle sourceSize = new Rectangle();
-					Vector2 sourceBounds = new Vector2();
+					Rectangle frame = new Rectangle(); // for re-use
+					Rectangle spriteSourceSize = new Rectangle();
+					Vector2 sourceSize = new Vector2();
 
 					for (int i = 0; i < count; i++)
 					{
 						SpriteTile tile = new SpriteTile();
 						tile.File = reader.ReadString();
 						tile.Trimmed = reader.ReadBoolean();
+						frame.X = reader.ReadInt16();
+						frame.Y = reader.ReadInt16();
+						frame.Width = reader.ReadInt16();
+						frame.Height = reader.ReadInt16();
+						tile.Frame = frame;
 						spriteSourceSize.X = reader.ReadInt16();
 						spriteSourceSize.Y = reader.ReadInt16();
 						spriteSourceSize.Width = reader.ReadInt16();
 						spriteSourceSize.Height = reader.ReadInt16();
-						tile.Frame = spriteSourceSize;
+						tile.SpriteSourceSize = spriteSourceSize;
 						sourceSize.X = reader.ReadInt16();
 						sourceSize.Y = reader.ReadInt16();
-						sourceSize.Width = reader.ReadInt16();
-						sourceSize.Height = reader.ReadInt16();
-						tile.SpriteSourceSize = sourceSize;
-						sourceBounds.X = reader.ReadInt16();
-						sourceBounds.Y = reader.ReadInt16();
-						tile.SourceSize = sourceBounds;
+						tile.SourceSize = sourceSize;
 						tile.Sheet = reader.ReadString();
 
 						sheet.Tiles[tile.File] = tile;

@@ -111,7 +111,7 @@ namespace DrawAStickman.Core.Json
 
     public ElementState Clone()
     {
-      var sprite = new ElementState
+      var clone = new ElementState
         {
           Name = Name,
           AIType = AIType,
@@ -142,7 +142,7 @@ namespace DrawAStickman.Core.Json
           CameraStates = CameraStates
         };
 
-      return sprite;
+      return clone;
     }
 
     public override string ToString()

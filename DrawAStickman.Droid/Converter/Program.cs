@@ -46,10 +46,10 @@ namespace DrawAStickman.Converter
 						data = level;
 						break;
 					case "elements":
-						var elementFile = JsonConvert.DeserializeObject<Element>(json);
-						elementFile.JSONFile = name;
-						write = writer => loader.WriteElement(writer, elementFile);
-						data = elementFile;
+						var element = JsonConvert.DeserializeObject<Element>(json);
+						element.JSONFile = name;
+						write = writer => loader.WriteElement(writer, element);
+						data = element;
 						break;
 					case "drawings":
 						var drawing = JsonConvert.DeserializeObject<Drawing>(json);
