@@ -88,7 +88,7 @@ namespace DrawAStickman.Core
             var layoutParams = new FrameLayout.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             layoutParams.Gravity = placement == AdPlacement.Top ? GravityFlags.Top | GravityFlags.CenterHorizontal : GravityFlags.Bottom | GravityFlags.CenterHorizontal;
             _adProvider.LayoutParams = layoutParams;
-            _adProvider.AdLoadedCallback = () => ((Activity)Game.Activity).Window.AddContentView (_adProvider.View, layoutParams);
+            _adProvider.AdLoadedCallback = () => Game.Activity.Window.AddContentView (_adProvider.View, layoutParams);
             _adProvider.ShowBanner (placement);
         }
 

@@ -512,7 +512,7 @@ namespace DrawAStickman.Core
                         e.CopyTo(projectile);
                         var component = new ProjectileElement(base.Game) { Element = projectile, Level = Level, Moves = e.Moves };
                         MovableElements.Add(component);
-                        ProjectileElements.Add(component as ProjectileElement);
+                        ProjectileElements.Add(component);
                         Components.Add(component);
                         component.Initialize();
                     }

@@ -381,7 +381,7 @@ namespace DrawAStickman.Core
 				}
 			});
 
-			((Activity) Microsoft.Xna.Framework.Game.Activity).RunOnUiThread(action);
+			Microsoft.Xna.Framework.Game.Activity.RunOnUiThread(action);
 
 			LevelComponent = new LevelComponent(_game) { LevelName = levelName, Level = level, UpdateOrder = 2 }; 
             LevelComponent.Initialize();

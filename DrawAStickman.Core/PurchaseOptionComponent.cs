@@ -69,7 +69,7 @@ namespace DrawAStickman.Core
 
 				if (sprite.Text == "<purchaseprice>")
 				{
-					(text as TextComponent).SetText (Purchase.Price);
+					text.SetText (Purchase.Price);
 				}
 				break;
 			default:

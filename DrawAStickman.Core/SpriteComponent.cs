@@ -267,8 +267,8 @@ namespace DrawAStickman.Core
                         renderOffset.Y *= (_bounds.Height / Texture.SpriteTile.SourceSize.Y);
                         _renderBounds.X = _bounds.X + (int)renderOffset.X;
                         _renderBounds.Y = _bounds.Y + (int)renderOffset.Y;
-                        _renderBounds.Width = (int)((float)_bounds.Width * ((float)Texture.SpriteTile.SpriteSourceSize.Width / (float)Texture.SpriteTile.SourceSize.X));
-                        _renderBounds.Height = (int)((float)_bounds.Height * ((float)Texture.SpriteTile.SpriteSourceSize.Height / (float)Texture.SpriteTile.SourceSize.Y));
+                        _renderBounds.Width = (int)((float)_bounds.Width * ((float)Texture.SpriteTile.SpriteSourceSize.Width / Texture.SpriteTile.SourceSize.X));
+                        _renderBounds.Height = (int)((float)_bounds.Height * ((float)Texture.SpriteTile.SpriteSourceSize.Height / Texture.SpriteTile.SourceSize.Y));
                     }
                     else
                     {

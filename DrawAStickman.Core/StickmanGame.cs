@@ -832,12 +832,12 @@ namespace DrawAStickman.Core
         Vector2 TrimOffset = new Vector2(
          (float)Circle.SpriteTile.SpriteSourceSize.X,
          (float)Circle.SpriteTile.SpriteSourceSize.Y);
-        TrimOffset.X *= (CircleRect.Width / (float)Circle.SpriteTile.SourceSize.X); // Consider Scaling
-        TrimOffset.Y *= (CircleRect.Height / (float)Circle.SpriteTile.SourceSize.Y); // Consider Scaling
+        TrimOffset.X *= (CircleRect.Width / Circle.SpriteTile.SourceSize.X); // Consider Scaling
+        TrimOffset.Y *= (CircleRect.Height / Circle.SpriteTile.SourceSize.Y); // Consider Scaling
         CircleRect.X += (int)TrimOffset.X;   // Move the Rect to where the trimmed sprite would be drawn
         CircleRect.Y += (int)TrimOffset.Y;
-        CircleRect.Width = (int)(CircleRect.Width * (Circle.SpriteTile.SpriteSourceSize.Width / (float)Circle.SpriteTile.SourceSize.X));   // Scale down to the size of the sprite image
-        CircleRect.Height = (int)(CircleRect.Height * (Circle.SpriteTile.SpriteSourceSize.Height / (float)Circle.SpriteTile.SourceSize.Y));  // of the sprite image
+        CircleRect.Width = (int)(CircleRect.Width * (Circle.SpriteTile.SpriteSourceSize.Width / Circle.SpriteTile.SourceSize.X));   // Scale down to the size of the sprite image
+        CircleRect.Height = (int)(CircleRect.Height * (Circle.SpriteTile.SpriteSourceSize.Height / Circle.SpriteTile.SourceSize.Y));  // of the sprite image
       }
       Rectangle top = new Rectangle(CircleRect.X, 0, CircleRect.Width, CircleRect.Y);
       Rectangle bottom = new Rectangle(CircleRect.X,
@@ -941,7 +941,7 @@ namespace DrawAStickman.Core
 
 				Android.Graphics.Bitmap bmp;
 
-				bmp = ((Texture2D)renderTarget).SaveAsPng(screenShotWidth, _graphics.PreferredBackBufferHeight);
+				bmp = renderTarget.SaveAsPng(screenShotWidth, _graphics.PreferredBackBufferHeight);
 				IsSharing = true;
 				System.Threading.Tasks.Task.Factory.StartNew(()=>{
 					System.Threading.Thread.Sleep(1000);
