@@ -658,8 +658,7 @@ namespace DrawAStickman.Core
 				blanks = 0;
 				previousLine = preLine;
 
-				var line = preLine;
-				var lineWords = line.Split(new[] { ' ', '┐' }, StringSplitOptions.RemoveEmptyEntries);
+				var lineWords = preLine.Split(new[] { ' ', '┐' }, StringSplitOptions.RemoveEmptyEntries);
 				var firstWord = lineWords.FirstOrDefault();
 
 				if (!string.IsNullOrEmpty(firstWord))

@@ -60,9 +60,7 @@ namespace DrawAStickman.Core
                 touch = new Vector2(first.Position.X.ConvertTo<int>(), first.Position.Y.ConvertTo<int>());
             }
 
-			var world = _camera.ScreenToPoint(touch);
-
-			WorldPosition = world;
+			WorldPosition = _camera.ScreenToPoint(touch);
             ScreenPosition = touch / Screen.AdjustedCameraScale;
 
 

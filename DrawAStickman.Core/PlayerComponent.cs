@@ -727,8 +727,7 @@ namespace DrawAStickman.Core
 
             if (Camera.LockToStickman && !Camera.IsAnimating)
             {
-                float cameraLead = CameraLead;
-                Camera.TranslateToPoint(Origin + CameraDirection * cameraLead, true);
+                Camera.TranslateToPoint(Origin + CameraDirection * CameraLead, true);
             }
         }
 

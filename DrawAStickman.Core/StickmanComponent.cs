@@ -165,8 +165,7 @@ namespace DrawAStickman.Core
 
 			if (FootPosition.HasValue)
 			{
-				var v = new Vector2(X + FootOffset.X, Y + FootOffset.Y);
-				FootPosition = v;
+				FootPosition = new Vector2(X + FootOffset.X, Y + FootOffset.Y);
 			}
 		}
 
