@@ -8,7 +8,7 @@ namespace DrawAStickman.Core
 {
     public class ArmorDrawingComponent : DrawingComponent
     {
-        public float AegisCounter = -1000;
+        public float AegisCounter = CounterOff;
         public int AegisValue = 1000;
         public int VulnerableTime = 750;
         public Vector2 WornOffset;
@@ -57,9 +57,9 @@ namespace DrawAStickman.Core
             {
                 AegisCounter -= e;
             }
-            else if (AegisCounter != -1000)
+            else if (AegisCounter != CounterOff)
             {
-                AegisCounter = -1000;
+                AegisCounter = CounterOff;
                 OnAegisOff();
             }
         }

@@ -1018,7 +1018,7 @@ namespace DrawAStickman.Core
 
 		public void SetupPages()
 		{
-			if (GameDataManager.GameData.Pages.Contains(Element.Name) || GameDataManager.GameData.Pages.Count >= 6)
+			if (GameDataManager.GameData.Pages.Contains(Element.Name) || GameDataManager.GameData.Pages.Count >= GameDataManager.PageCollectMax)
 				SetState("collected");
 		}
 
@@ -1277,7 +1277,7 @@ namespace DrawAStickman.Core
 							_stateComponent.Sprites.Add(component);
 							component.Initialize();
 
-							offset += (-100.0f * Screen.Scale);
+							offset += (PencilComponent.Spacing * Screen.Scale);
 						}
 
 						break;
@@ -1309,7 +1309,7 @@ namespace DrawAStickman.Core
 								component.Initialize();
 							}
 
-							offset += (-100.0f * Screen.Scale);
+							offset += (PencilComponent.Spacing * Screen.Scale);
 						}
 
 						break;

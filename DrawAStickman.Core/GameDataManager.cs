@@ -755,7 +755,7 @@ namespace DrawAStickman.Core
                 }
 
                 if (GameData.PuzzlePieces.Count >= 1) EarnAchievement(Achievements.AGoodStart);
-                if (GameData.PuzzlePieces.Count >= 13) EarnAchievement(Achievements.PuzzleMaster);
+                if (GameData.PuzzlePieces.Count >= TotalPuzzlePieces) EarnAchievement(Achievements.PuzzleMaster);
                 SaveGame();
             }
         }
@@ -782,7 +782,7 @@ namespace DrawAStickman.Core
                 }
 
                 AddDiamonds(100, false);
-                if (GameData.DiamondBuddies.Count >= 15) EarnAchievement(Achievements.DiamondBuddy);
+                if (GameData.DiamondBuddies.Count >= TotalDiamondBuddies) EarnAchievement(Achievements.DiamondBuddy);
                 SaveGame();
             }
         }

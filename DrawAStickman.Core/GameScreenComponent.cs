@@ -126,7 +126,7 @@ namespace DrawAStickman.Core
 					spriteComponent = pencilComponent;
 					_stateComponent.Sprites.Add(spriteComponent);
 					spriteComponent.Initialize();
-					offset += -100f * Screen.Scale;
+					offset += PencilComponent.Spacing * Screen.Scale;
 				}
 				return;
 			case "activepencil":
@@ -146,7 +146,7 @@ namespace DrawAStickman.Core
 						_stateComponent.Sprites.Add(spriteComponent);
 						spriteComponent.Initialize();
 					}
-					activeOffset += -100f * Screen.Scale;
+					activeOffset += PencilComponent.Spacing * Screen.Scale;
 				}
 				return;
 			case "cloudpencillock":

@@ -1374,7 +1374,7 @@ namespace DrawAStickman.Core
 
                 DeathType = DeathType.None;
                 ReloadStickman();
-                DeathCounter = -1000;
+                DeathCounter = CounterOff;
 
                 PublishGlobalEvent("state", DrawCancel);
                 PublishGlobalEvent("hintmenu", "show");

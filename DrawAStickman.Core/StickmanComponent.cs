@@ -32,7 +32,7 @@ namespace DrawAStickman.Core
 		public HeldDrawingComponent HeldItem;
 		public bool FromCheat;
 		
-		public float AegisCounter = -1000;
+		public float AegisCounter = CounterOff;
 		public int AegisValue = 750;
 		public int FlashValue = 1500;
 		
@@ -214,9 +214,9 @@ namespace DrawAStickman.Core
 			{
 				AegisCounter -= elapsed;
 			}
-			else if (AegisCounter != -1000)
+			else if (AegisCounter != CounterOff)
 			{
-				AegisCounter = -1000;
+				AegisCounter = CounterOff;
 				OnAegisOff();
 			}
 		}

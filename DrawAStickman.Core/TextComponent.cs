@@ -101,7 +101,7 @@ namespace DrawAStickman.Core
 
 					if (_drawText.Contains("<puzzlecost>"))
 					{
-						_drawText = _drawText.Replace("<puzzlecost>", 100.ToString(CultureInfo.CurrentCulture));
+						_drawText = _drawText.Replace("<puzzlecost>", GameDataManager.PuzzleUnlockCost.ToString(CultureInfo.CurrentCulture));
 					}
 
 					if (_drawText.Contains("<friendname>") && GameDataManager.GameData.FriendName != null)
@@ -111,7 +111,7 @@ namespace DrawAStickman.Core
 
 					if (_drawText.Contains("<colorcost>"))
 					{
-						_drawText = _drawText.Replace("<colorcost>", 100.ToString(CultureInfo.CurrentCulture));
+						_drawText = _drawText.Replace("<colorcost>", GameDataManager.AllColorsCost.ToString(CultureInfo.CurrentCulture));
 					}
 
 					if (_drawText.Contains("<diamonds>"))
@@ -179,7 +179,7 @@ namespace DrawAStickman.Core
 
                     if(_drawText.Contains("<hintcost>"))
                     {
-                        _drawText = _drawText.Replace("<hintcost>", 100.ToString());
+                        _drawText = _drawText.Replace("<hintcost>", Constants.HintCost.ToString());
                     }
 				}
 
