@@ -211,32 +211,30 @@ namespace DrawAStickman.Core
 
 			if (Element != null)
             {
+				if (Sprite != null && Sprite.TextAlignment.HasValue)
 				{
-					if (Sprite != null && Sprite.TextAlignment.HasValue)
+					switch (Sprite.TextAlignment.Value)
 					{
-						switch (Sprite.TextAlignment.Value)
-						{
-							case HorizontalAlignment.Left:
-								_location = new Vector2(Bounds.X, Bounds.Y);
+						case HorizontalAlignment.Left:
+							_location = new Vector2(Bounds.X, Bounds.Y);
 
-                                if (_verticalAlignElements.Contains(Element.Name))
-                                {
-                                    _location.Y = Bounds.Y + ((Bounds.Height - _size.Y) / 2);
-                                }
+                            if (_verticalAlignElements.Contains(Element.Name))
+                            {
+                                _location.Y = Bounds.Y + ((Bounds.Height - _size.Y) / 2);
+                            }
 
-								break;
-							case HorizontalAlignment.Center:
-								_location = new Vector2(Bounds.X + ((Bounds.Width - _size.X) / 2), Bounds.Y + ((Bounds.Height - _size.Y) / 2));
-								break;
-							case HorizontalAlignment.Right:
-								_location = new Vector2(Bounds.X + Bounds.Width - _size.X, Bounds.Y + ((Bounds.Height - _size.Y) / 2));
-								break;
-						}
+							break;
+						case HorizontalAlignment.Center:
+							_location = new Vector2(Bounds.X + ((Bounds.Width - _size.X) / 2), Bounds.Y + ((Bounds.Height - _size.Y) / 2));
+							break;
+						case HorizontalAlignment.Right:
+							_location = new Vector2(Bounds.X + Bounds.Width - _size.X, Bounds.Y + ((Bounds.Height - _size.Y) / 2));
+							break;
 					}
-					else
-					{
-						_location = new Vector2(Bounds.X + ((Bounds.Width - _size.X) / 2), Bounds.Y + ((Bounds.Height - _size.Y) / 2));
-					}
+				}
+				else
+				{
+					_location = new Vector2(Bounds.X + ((Bounds.Width - _size.X) / 2), Bounds.Y + ((Bounds.Height - _size.Y) / 2));
 				}
             }
 		}
