@@ -32,7 +32,7 @@ namespace Android.Content
         /// <summary>A folder of the app under the user's data folder, made if missing.</summary>
         Java.IO.File DataDir(string name)
         {
-            var path = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), PackageName ?? "app", name);
+            var path = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData, System.Environment.SpecialFolderOption.Create), PackageName ?? "app", name);
             Directory.CreateDirectory(path);
             return new Java.IO.File(path);
         }
