@@ -774,7 +774,7 @@ namespace DrawAStickman.Core.Json
 				cached.CopyTo(element);
 			else
 			{
-				using (var stream = GetStream(FromFile ? Path.Combine(Path.GetDirectoryName(file), elementFile + ".bin") : elementFile))
+				using (var stream = GetStream(FromFile ? Path.Combine(Path.GetDirectoryName(file), elementFile) : elementFile))
 				{
 					if (stream == null)
 						throw new Exception(string.Format(CultureInfo.InvariantCulture, "Missing embedded resource \"{0}\"", elementFile));
@@ -832,7 +832,7 @@ namespace DrawAStickman.Core.Json
 				cached.CopyTo(drawing);
 			else
 			{
-				using (var stream = GetStream(FromFile ? Path.Combine(Path.GetDirectoryName(file), drawingFile + ".bin") : drawingFile))
+				using (var stream = GetStream(FromFile ? Path.Combine(Path.GetDirectoryName(file), drawingFile) : drawingFile))
 				{
 					if (stream == null)
 						throw new Exception(string.Format(CultureInfo.InvariantCulture, "Missing embedded resource \"{0}\"", drawingFile));

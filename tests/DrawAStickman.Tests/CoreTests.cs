@@ -90,6 +90,7 @@ namespace DrawAStickman.Tests
             Assert.Equal(Json(element), Json(new BinaryLoader().LoadElement("coretest_element")));
             Assert.Equal(Json(drawing), Json(new BinaryLoader().LoadDrawing("coretest_drawing")));
             Assert.Equal(Json(level), Json(new BinaryLoader().LoadLevel("coretest_level")));
+            Assert.Equal(Json(level), Json(new BinaryLoader { FromFile = true }.LoadLevel("coretest_level")));
         }
 
         [Fact]
